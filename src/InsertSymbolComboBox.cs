@@ -3,10 +3,6 @@ using System.Drawing;
 using System.Resources;
 using System.Threading;
 using System.Windows.Forms;
-using DirectShowLib;
-using ListViewEx;
-using MODI;
-using WebWagon;
 using Timer=System.Windows.Forms.Timer;
 
 namespace SubtitleCreator

@@ -330,7 +330,7 @@ namespace SubtitleCreator
       Rectangle bitmapPosition = new Rectangle();
       Rectangle subtitleArea = new Rectangle();
       return
-        Render(mySettings.ShowActualOutput ? RenderStyle.ActualSubtitle : RenderStyle.FullWithBackground,
+        Render(mySettings.ShowActualOutput ? RenderStyle.ActualOutput : RenderStyle.FullWithBackground,
         ref subtitleArea, ref bitmapPosition);
     }
 
@@ -341,7 +341,7 @@ namespace SubtitleCreator
     {
       return
         Render(mySettings.ShowActualOutput ?
-          RenderStyle.ActualSubtitle : RenderStyle.FullWithBackground,
+          RenderStyle.ActualOutput : RenderStyle.FullWithBackground,
         ref subtitleArea,
         ref bitmapPosition);
     }
