@@ -67,6 +67,15 @@ namespace SubtitleCreator
     /// <summary>The ResourceManager of the main window's resources, which hold the "man" strings.</summary>
     public ResourceManager rm = new ResourceManager("SubtitleCreator.PreviewForm", typeof(Settings).Assembly);
 
+    /// <summary>
+    /// Puts the palette of the movie's given program chain (1 = the first) into Colors.
+    /// </summary>
+    public void SetColorPaletteMovie(int programChain)
+    {
+      if (programChain <= DVDinfo.Instance.Palettes.Count)
+        DVDinfo.Instance.Palettes[programChain - 1].CopyTo(Colors, 0);
+    }
+
     private Settings()
     {
       instance = this;
