@@ -121,7 +121,14 @@ namespace SubtitleCreator
       int before = Count;
       string text = input.ReadToEnd().TrimStart('\uFEFF');
       progressBar.Maximum = 100;
-      ReadSRT(text, progressBar);
+      // The content tells the format: MicroDVD lines start with a frame number in braces, SAMI
+      // has its tag, and anything else is read as SRT.
+      if (text.TrimStart().StartsWith("{"))
+        ReadMicroDVD(text, fps, progressBar);
+      else if (text.IndexOf("<SAMI", StringComparison.OrdinalIgnoreCase) >= 0)
+        ReadSAMI(text, progressBar);
+      else
+        ReadSRT(text, progressBar);
       progressBar.Value = 0;
       return Count > before;
     }
