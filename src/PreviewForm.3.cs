@@ -14,11 +14,8 @@ using System.Resources;
 using System.Reflection;
 using System.Data;
 using ListViewEx;
-using WebWagon;
 
 using DirectShowLib;
-using DirectShowLib.SBE;
-using DirectShowLib.DMO;
 using DirectShowLib.Dvd;
 
 namespace SubtitleCreator

@@ -9,11 +9,9 @@ using System.Runtime.InteropServices;
 using ListViewEx;
 using System.Data;
 
-using dshow;
 using DirectShowLib;
 using DirectShowLib.Dvd;
 using SubtitleCreator;
-using Subtitles;
 
 namespace SubtitleCreator
 {

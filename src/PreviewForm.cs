@@ -11,11 +11,7 @@ using System.Xml.Xsl;
 using System.Resources;
 
 using DirectShowLib;
-using DirectShowLib.SBE;
-using DirectShowLib.DES;
 using DirectShowLib.Dvd;
-using WebWagon;
-using MODI;
 
 using ListViewEx;
 
@@ -65,7 +61,7 @@ namespace SubtitleCreator
     private bool IsInitialized = false;
     private bool SubtitleTextHasChanged = false;
 
-    private InsertSymbolComboBox myInsertSymbolComboBox = new InsertSymbolComboBox(36, 16, Color.Black);
+    private InsertSymbolComboBox myInsertSymbolComboBox = new InsertSymbolComboBox();
     
     #region - DVD b0orrowed from MPC  
 
@@ -74,7 +70,7 @@ namespace SubtitleCreator
     /// player's state from one event to the next.
     /// </summary>
     private PlayState playState = PlayState.Init;
-    private MenuMode menuMode = MenuMode.Off;
+    private MenuMode menuMode = MenuMode.No;
     private bool fullScreen = false;
     /// <summary>
     /// An IDvdCmd is the handle DirectShow returns for a DVD command that completes asynchronously.
@@ -129,9 +125,9 @@ namespace SubtitleCreator
     /// single form. A second PreviewForm would see and change the same DVD info, settings and
     /// subtitles.
     /// </summary>
-    private static DVDinfo myDVDInfo = new DVDinfo();                          // Current DVD info
-    private static Settings mySettings = new Settings();                      // Current subtitlesettings
-    private static Subtitles mySubs = new Subtitles();                        // Current subtitleformat
+    private static DVDinfo myDVDInfo = DVDinfo.Instance;                          // Current DVD info
+    private static Settings mySettings = Settings.Instance;                      // Current subtitlesettings
+    private static Subtitles mySubs = mySettings.mainSubtitles;                        // Current subtitleformat
 
     #endregion    
 

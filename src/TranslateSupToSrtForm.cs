@@ -213,7 +213,7 @@ namespace SubtitleCreator {
 		void RenderSubtitle() {
 			Rectangle rec = new Rectangle();
 			Rectangle subtitleRenderingWindowSize = new Rectangle();
-			previewPictureBox.Image = mySubs[selectedSubtitle].Render(RenderStyle.First , ref rec, ref subtitleRenderingWindowSize);
+			previewPictureBox.Image = mySubs[selectedSubtitle].Render(RenderStyle.FullWithBackground, ref rec, ref subtitleRenderingWindowSize);
 		}
 
 
