@@ -69,7 +69,7 @@ namespace SubtitleCreator
         CodePagesMenuItem.DropDownItems.Add(mi);
       }
 
-      mySettings.ReadProfiles();
+      if (mySettings.Profiles.Count == 0) mySettings.ReadProfiles();
       if (mySettings.profilesActive && mySettings.selectedProfile < mySettings.Profiles.Count)
         ReadProfiles(mySettings.selectedProfile);
       ShowSettingsInMenus();

@@ -17,6 +17,8 @@ namespace SubtitleCreator
   /// </summary>
   public class Settings
   {
+    /// <summary>The file the settings are kept in. It is set before the instance, which reads it.</summary>
+    public static string SettingsFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "subtitle-editor"), "settings.xml");
     private static Settings instance = new Settings();
 
     public static Settings Instance
@@ -83,8 +85,6 @@ namespace SubtitleCreator
     public int selectedProfile = 0;
     public bool profilesActive = false;
     public MRU mru = new MRU();
-    /// <summary>The file the settings are kept in.</summary>
-    public static string SettingsFile = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "subtitle-editor"), "settings.xml");
     public int CodePage = 0;
     public float fps = 25f;
     public bool AddSubtitles = false;

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace SubtitleCreator.Tests
 {
+  [Collection("Program")]
   public class FormatTests
   {
     static StreamReader Reader(string text)

@@ -9,6 +9,7 @@ using Xunit;
 
 namespace SubtitleCreator.Tests
 {
+  [Collection("Program")]
   public class ModelTests
   {
     static DateTime Ms(int ms)

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace SubtitleCreator.Tests
 {
+  [Collection("Program")]
   public class SupTests
   {
     static Subtitles Rendered()

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SubtitleCreator.Tests
+{
+  /// <summary>The main window's jobs, through PreviewForm as Main makes it.</summary>
+  [Collection("Program")]
+  public class MainWindowTests : IDisposable
+  {
+    private PreviewForm form;
+    private string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".srt");
+    private Subtitles subs = Settings.Instance.mainSubtitles;
+
+    public MainWindowTests()
+    {
+      File.WriteAllText(file, "1\n00:00:01,000 --> 00:00:03,000\nFirst line|second line\n\n" +
+        "2\n00:00:04,000 --> 00:00:06,000\n[door slams] JOHN: Who is it?|(whispers) Me.\n\n" +
+        "3\n00:00:10,000 --> 00:00:12,000\nThird subtitle\n");
+      form = new PreviewForm();
+      form.Show();
+      form.OpenSubtitleFile(file);
+    }
+
+    public void Dispose()
+    {
+      form.Dispose();
+    }
+
+    private ListView List
+    {
+      get { return UI.Get<ListView>(form, "listViewEx1"); }
+    }
+
+    private void Select(int row)
+    {
+      List.Items[row].Selected = true;
+    }
+
+    [Fact]
+    public void AnOpenedSrtFillsTheListAndItsSelectedLineIsDrawnOverTheBackground()
+    {
+      Assert.Equal(3, List.Items.Count);
+      Assert.Equal(new[] { "1", "00:00:04,000", "00:00:06,000", "Third subtitle" },
+        new[] { List.Items[0].SubItems[1].Text, List.Items[1].SubItems[2].Text, List.Items[1].SubItems[3].Text, List.Items[2].SubItems[5].Text });
+
+      PictureBox preview = UI.Get<PictureBox>(form, "previewPictureBox");
+      MethodInfo paint = typeof(PreviewForm).GetMethod("PreviewPictureBoxPaint", BindingFlags.NonPublic | BindingFlags.Instance);
+      Func<int> whitePixels = () =>
+      {
+        using (Bitmap b = new Bitmap(preview.Width, preview.Height))
+        {
+          using (Graphics g = Graphics.FromImage(b))
+            paint.Invoke(form, new object[] { preview, new PaintEventArgs(g, preview.ClientRectangle) });
+          int n = 0;
+          for (int y = 0; y < b.Height; y++)
+            for (int x = 0; x < b.Width; x++)
+              if (b.GetPixel(x, y).GetBrightness() > 0.95f) n++;
+          return n;
+        }
+      };
+      int withText = whitePixels();
+      subs[0].Text = "";
+      Assert.True(withText > 50 && whitePixels() < withText / 10, "white pixels: " + withText);
+    }
+
+    [Fact]
+    public void EditingALinesTextAndStartTimeAndSavingWritesThem()
+    {
+      Select(0);
+      UI.Click(form, "miEditText");
+      TextBox text = UI.Get<TextBox>(form, "textBoxSubtitle");
+      Assert.True(text.Visible);
+      text.Text = "Changed text";
+      UI.Press(text, '\r');
+      Assert.Equal("Changed text", List.Items[0].SubItems[5].Text);
+
+      UI.Click(form, "miEditStartTime");
+      TextBox start = UI.Get<TextBox>(form, "textBoxShow");
+      start.Text = "00:00:00,500";
+      UI.Press(start, '\r');
+      UI.Click(form, "bSaveSubtitles");
+
+      string saved = File.ReadAllText(file);
+      Assert.Contains("00:00:00,500 --> 00:00:03,000" + Environment.NewLine + "Changed text", saved);
+    }
+
+    [Fact]
+    public void SplittingAtTheLineBreakAndRemovingABreak()
+    {
+      Select(0);
+      UI.Click(form, "miSplitSub");
+      Assert.Equal(new[] { "First line", "second line" }, new[] { subs[0].Text, subs[1].Text });
+      Assert.Equal(subs[0].EndTime, subs[1].StartTime);
+      Assert.Equal(4, List.Items.Count);
+
+      Select(2);
+      UI.Click(form, "miRemoveLineBreak");
+      Assert.Equal("[door slams] JOHN: Who is it? (whispers) Me.", subs[2].Text);
+    }
+
+    [Fact]
+    public void CleaningUpForTheHearingImpairedLeavesTheSpokenText()
+    {
+      UI.Click(form, "miCleanUpHearingImpaired");
+      Assert.Equal("Who is it?|Me.", subs[1].Text);
+      Assert.Equal("Who is it?|Me.", List.Items[1].SubItems[5].Text);
+    }
+
+    [Fact]
+    public void InsertingAfterAndBeforeAndDeleting()
+    {
+      Select(1);
+      UI.Click(form, "miInsertSub");
+      Assert.Equal(4, subs.Count);
+      Assert.Equal(6001, subs.GetStartTime(2));
+      Assert.Equal(8001, subs.GetEndTime(2));
+
+      Select(1);
+      UI.Click(form, "miInsertSubBefore");
+      Assert.Equal(new[] { 3001, 3999 }, new[] { subs.GetStartTime(1), subs.GetEndTime(1) });
+
+      Select(0);
+      UI.Click(form, "miDeleteSub");
+      Assert.Equal(4, subs.Count);
+      Assert.Equal(3001, subs.GetStartTime(0));
+    }
+
+    [Fact]
+    public void ShiftingTimeMovesEverySubtitle()
+    {
+      Timer t = UI.Answer(new Dictionary<string, Action<Form>> {
+        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "+00:00:02,500"; UI.Click(f, "bShiftTime"); } },
+        { "MessageBox", f => f.Close() } });
+      try
+      {
+        UI.Click(form, "miShiftTime");
+      }
+      finally
+      {
+        t.Stop();
+      }
+      Assert.Equal(new[] { 3500, 12500 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
+      Assert.Equal("00:00:03,500", List.Items[0].SubItems[2].Text);
+    }
+
+    [Fact]
+    public void ConvertingTheFrameRateScalesTheTimes()
+    {
+      Queue<string> rates = new Queue<string>(new[] { "radioButton3", "radioButton0" });
+      Timer t = UI.Answer(new Dictionary<string, Action<Form>> {
+        { "dialogSubtitleFrameRate", f => { UI.Get<RadioButton>(f, rates.Dequeue()).Checked = true; UI.Click(f, "ContinueButton"); } } });
+      try
+      {
+        UI.Click(form, "miConvertFrameRate");
+      }
+      finally
+      {
+        t.Stop();
+      }
+      // From 25 to 23.976 frames a second: each time grows by 25 / 23.976.
+      Assert.Equal(new[] { 1043, 10427 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
+    }
+  }
+}

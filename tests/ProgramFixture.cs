@@ -1,0 +1,77 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SubtitleCreator.Tests
+{
+  /// <summary>
+  /// Keeps the settings file of the tests in a folder of their own: set before anything touches
+  /// Settings, which reads the file when it is made.
+  /// </summary>
+  public class ProgramFixture
+  {
+    public ProgramFixture()
+    {
+      Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "editor-tests-" + Guid.NewGuid()));
+    }
+  }
+
+  [CollectionDefinition("Program")]
+  public class ProgramCollection : ICollectionFixture<ProgramFixture>
+  {
+  }
+
+  /// <summary>Reaches the forms' controls and answers their dialogs as a user would.</summary>
+  public static class UI
+  {
+    public static T Get<T>(object o, string name)
+    {
+      return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+    }
+
+    public static void Click(object form, string name)
+    {
+      object c = form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+      if (c is ToolStripItem) ((ToolStripItem)c).PerformClick();
+      else ((Button)c).PerformClick();
+    }
+
+    /// <summary>Raises KeyPress on a control, as typing the key does.</summary>
+    public static void Press(Control c, char key)
+    {
+      typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyPressEventArgs(key) });
+    }
+
+    /// <summary>
+    /// While the returned timer runs, each form that opens whose type name holds a key is handed,
+    /// once, to that key's answer.
+    /// </summary>
+    public static Timer Answer(Dictionary<string, Action<Form>> answers)
+    {
+      HashSet<Form> done = new HashSet<Form>();
+      Timer timer = new Timer { Interval = 100 };
+      timer.Tick += delegate
+      {
+        foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
+          foreach (KeyValuePair<string, Action<Form>> a in answers)
+            if (f.Visible && f.GetType().Name.Contains(a.Key) && done.Add(f))
+            {
+              // Answered after the tick, so that a dialog the answer opens does not hold the timer.
+              Form form = f;
+              Action<Form> answer = a.Value;
+              form.BeginInvoke((MethodInvoker)delegate { answer(form); });
+            }
+      };
+      timer.Start();
+      return timer;
+    }
+
+    private static IEnumerable<Form> Cast(this FormCollection forms)
+    {
+      foreach (Form f in forms) yield return f;
+    }
+  }
+}
