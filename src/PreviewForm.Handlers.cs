@@ -87,7 +87,10 @@ namespace SubtitleCreator
       ReadIfo(ofd.FileName);
     }
 
-    /// <summary>Takes the video standard, aspect, time and palette of a DVD's IFO.</summary>
+    /// <summary>
+    /// Takes the video standard, aspect, time and palette of a DVD's IFO, then asks how the
+    /// movie's picture fills the frame.
+    /// </summary>
     private void ReadIfo(string file)
     {
       mySettings.InputIFOFile = file;
@@ -99,6 +102,8 @@ namespace SubtitleCreator
       mySettings.IsWidescreen = mWidescreen.Checked = myDVDInfo.DAR > 1.5f;
       SetPAL_NTSC();
       UpdateTrackBar();
+      new dialogBckgndPictureScale().ShowDialog(this);
+      ResizePreviewForm();
     }
 
     private void MiExportpaletteClick(object sender, EventArgs e)
@@ -685,19 +690,44 @@ namespace SubtitleCreator
 
     #region Synchronize
 
-    /// <summary>Reads a .sup or .idx to synchronise with, then opens the synchronisation.</summary>
     private void miOpenSUP_Click(object sender, EventArgs e)
     {
       OpenFileDialog ofd = new OpenFileDialog();
       ofd.Filter = resources.GetString("manOfdOpenSUPFilter");
       ofd.RestoreDirectory = true;
-      if (ofd.ShowDialog() != DialogResult.OK) return;
-      mySettings.SUPSyncFile = mySUPs.Filename = ofd.FileName;
-      mySettings.TextBasedSynchronization = false;
+      if (ofd.ShowDialog() == DialogResult.OK) OpenSyncReference(ofd.FileName);
+    }
+
+    /// <summary>
+    /// Reads what the subtitles are synchronised with, the pictures of a .sup, .idx or VobSub
+    /// .sub or the text subtitles of another file, then opens the synchronisation.
+    /// </summary>
+    private void OpenSyncReference(string file)
+    {
+      mySettings.SUPSyncFile = file;
+      mySettings.TextBasedSynchronization = !IsBitmapSubtitleFile(file);
       Cursor = Cursors.WaitCursor;
-      mySUPs.ReadSUP(null, new DoWorkEventArgs(null));
+      if (mySettings.TextBasedSynchronization)
+        using (StreamReader input = new StreamReader(file, Encoding.GetEncoding(mySettings.CodePage), true))
+          mySettings.mySyncSubtitles.Read(input, false, mySettings.fps, progressBar);
+      else
+      {
+        mySUPs.Filename = file;
+        mySUPs.ReadSUP(null, new DoWorkEventArgs(null));
+      }
       Cursor = Cursors.Default;
-      miShowAdvSync_Click(sender, e);
+      miShowAdvSync_Click(this, EventArgs.Empty);
+    }
+
+    /// <summary>A .sup, an .idx, or a .sub that starts as a VobSub's program stream does.</summary>
+    private static bool IsBitmapSubtitleFile(string file)
+    {
+      string ext = Path.GetExtension(file).ToLower();
+      if (ext == ".sup" || ext == ".idx") return true;
+      if (ext != ".sub") return false;
+      byte[] start = new byte[4];
+      using (FileStream fs = File.OpenRead(file))
+        return fs.Read(start, 0, 4) == 4 && start[0] == 0 && start[1] == 0 && start[2] == 1 && start[3] == 0xBA;
     }
 
     private void miShiftTime_Click(object sender, EventArgs e)
@@ -779,15 +809,20 @@ namespace SubtitleCreator
       new TranslateForm().ShowDialog(this);
     }
 
-    /// <summary>Reads a .sup whose pictures are then typed out as text.</summary>
     private void TranslateSUPToSRTToolStripMenuItemClick(object sender, EventArgs e)
     {
       OpenFileDialog ofd = new OpenFileDialog();
       ofd.Filter = resources.GetString("manOfdOpenSUPFilter");
       ofd.RestoreDirectory = true;
-      if (ofd.ShowDialog() != DialogResult.OK) return;
-      mySettings.SUPSyncFile = mySUPs.Filename = ofd.FileName;
-      mySettings.InputSRTFile = Path.ChangeExtension(ofd.FileName, "srt");
+      if (ofd.ShowDialog() == DialogResult.OK) TranslateSupToSrt(ofd.FileName);
+    }
+
+    /// <summary>Reads a .sup whose pictures are then typed out as text, into an SRT beside it.</summary>
+    private void TranslateSupToSrt(string file)
+    {
+      mySettings.SUPSyncFile = mySUPs.Filename = file;
+      mySettings.TextBasedSynchronization = false;
+      mySettings.InputSRTFile = Path.ChangeExtension(file, "srt");
       Cursor = Cursors.WaitCursor;
       mySUPs.ReadSUP(null, new DoWorkEventArgs(null));
       Cursor = Cursors.Default;

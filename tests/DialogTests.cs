@@ -1,0 +1,190 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SubtitleCreator.Tests
+{
+  /// <summary>Each dialog's job, run from the main window as its menu runs it.</summary>
+  [Collection("Program")]
+  public class DialogTests : IDisposable
+  {
+    private PreviewForm form;
+    private string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
+    private Subtitles subs = Settings.Instance.mainSubtitles;
+
+    public DialogTests()
+    {
+      Directory.CreateDirectory(folder);
+      form = new PreviewForm();
+      form.Show();
+      form.OpenSubtitleFile(Srt("movie.srt", 1000, 11000, 21000));
+    }
+
+    public void Dispose()
+    {
+      form.Dispose();
+    }
+
+    private string Srt(string name, params int[] starts)
+    {
+      StringBuilder sb = new StringBuilder();
+      for (int i = 0; i < starts.Length; i++)
+        sb.AppendFormat("{0}\n{1:HH:mm:ss,fff} --> {2:HH:mm:ss,fff}\nLine {0}\n\n", i + 1, Subtitle.DTOffset.AddMilliseconds(starts[i]), Subtitle.DTOffset.AddMilliseconds(starts[i] + 1500));
+      string file = Path.Combine(folder, name);
+      File.WriteAllText(file, sb.ToString());
+      return file;
+    }
+
+    private string Sup(params int[] starts)
+    {
+      Subtitles pictures = new Subtitles();
+      foreach (int start in starts)
+        pictures.Add(new Subtitle(Subtitle.DTOffset.AddMilliseconds(start), Subtitle.DTOffset.AddMilliseconds(start + 1500)) { Text = "Picture" });
+      string file = Path.Combine(folder, "pictures.sup");
+      SUP.Instance.WriteSUP(pictures, file, null);
+      return file;
+    }
+
+    /// <summary>Runs a private method of the main window, such as the one a menu runs after its file dialog.</summary>
+    private void Run(string method, params object[] args)
+    {
+      typeof(PreviewForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
+    }
+
+    /// <summary>Runs a job with its dialogs answered; a message box that comes up is closed.</summary>
+    private void With(Dictionary<string, Action<Form>> answers, Action job)
+    {
+      if (!answers.ContainsKey("MessageBox")) answers.Add("MessageBox", f => f.Close());
+      Timer t = UI.Answer(answers);
+      try
+      {
+        job();
+      }
+      finally
+      {
+        t.Stop();
+      }
+    }
+
+    private static void Link(Form sync, string pictures, int picture, int subtitle)
+    {
+      UI.Get<ListBox>(sync, pictures).SelectedIndex = picture;
+      UI.Get<ListBox>(sync, "listBoxSRT").SelectedIndex = subtitle;
+      UI.Click(sync, "LinkButton");
+    }
+
+    [Fact]
+    public void TwoLinksToPicturesMapTheTimesBetweenThem()
+    {
+      With(new Dictionary<string, Action<Form>> { { "SyncForm", f => {
+        Link(f, "listBoxSUP", 0, 0);
+        Link(f, "listBoxSUP", 1, 2);
+        UI.Click(f, "buttonSynchronize");
+        UI.Click(f, "buttonClose"); } } },
+        () => Run("OpenSyncReference", Sup(2000, 42000)));
+      // 1000 -> 2000 and 21000 -> 42000: every time doubles.
+      Assert.Equal(new[] { 2000, 22000, 42000 }, new[] { subs.GetStartTime(0), subs.GetStartTime(1), subs.GetStartTime(2) });
+    }
+
+    [Fact]
+    public void WithOneLinkLeftToReferenceSubtitlesEverySubtitleShifts()
+    {
+      With(new Dictionary<string, Action<Form>> { { "SyncForm", f => {
+        Link(f, "lbTextBasedSubtitles", 0, 0);
+        Link(f, "lbTextBasedSubtitles", 1, 1);
+        UI.Click(f, "buttonDeleteLink");
+        UI.Click(f, "buttonSynchronize");
+        UI.Click(f, "buttonClose"); } } },
+        () => Run("OpenSyncReference", Srt("reference.srt", 1500, 11500)));
+      Assert.True(Settings.Instance.TextBasedSynchronization);
+      Assert.Equal(new[] { 1500, 11500, 21500 }, new[] { subs.GetStartTime(0), subs.GetStartTime(1), subs.GetStartTime(2) });
+    }
+
+    [Fact]
+    public void ANewProfileIsKeptWithOkAndAnEditIsDroppedWithCancel()
+    {
+      int profiles = Settings.Instance.Profiles.Count;
+      With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => {
+        UI.Click(f, "bNewProfile");
+        UI.Get<TextBox>(f, "tbProfileName").Text = "Large";
+        UI.Click(f, "bOK"); } } },
+        () => UI.Click(form, "miManageProfiles"));
+      Assert.Equal(profiles + 1, Settings.Instance.Profiles.Count);
+      Assert.Contains("<Name>Large</Name>", File.ReadAllText(Settings.SettingsFile));
+
+      With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => {
+        UI.Get<TextBox>(f, "tbProfileName").Text = "Renamed";
+        UI.Click(f, "bCancel"); } } },
+        () => UI.Click(form, "miManageProfiles"));
+      Assert.DoesNotContain(Settings.Instance.Profiles.ToArray(), p => ((Profile)p).Name == "Renamed");
+    }
+
+    [Fact]
+    public void TranslatingWritesTheTranslationBesideTheSubtitles()
+    {
+      With(new Dictionary<string, Action<Form>> { { "TranslateForm", f => {
+        UI.Get<ComboBox>(f, "comboBoxTranslateOptions").SelectedItem = "English to French";
+        UI.Click(f, "bTranslate");
+        Button ok = UI.Get<Button>(f, "bOK");
+        for (DateTime end = DateTime.Now.AddSeconds(20); !ok.Enabled && DateTime.Now < end; ) Application.DoEvents();
+        UI.Click(f, "bOK"); } } },
+        () => UI.Click(form, "googleTranslateToolStripMenuItem"));
+      string saved = File.ReadAllText(Path.Combine(folder, "movie_EnglishToFrench.srt"));
+      Assert.Contains("[French] Line 2", saved);
+    }
+
+    [Fact]
+    public void PicturesTypedOutAsTextOpenAsSubtitles()
+    {
+      With(new Dictionary<string, Action<Form>> { { "TranslateSupToSrtForm", f => {
+        TextBox text = UI.Get<TextBox>(f, "subtitleTextBox");
+        text.Text = "First picture";
+        UI.Get<ListBox>(f, "listBoxSUP").SelectedIndex = 1;
+        text.Text = "Second picture";
+        UI.Click(f, "okButton"); } } },
+        () => Run("TranslateSupToSrt", Sup(2000, 42000)));
+      Assert.Equal(new[] { "First picture", "Second picture" }, new[] { subs[0].Text, subs[1].Text });
+      Assert.Equal(42000, subs.GetStartTime(1));
+    }
+
+    [Fact]
+    public void TheLanguagePickedBeforeSavingAVobSubGoesIntoTheIdx()
+    {
+      string idx = Path.Combine(folder, "movie.idx");
+      Settings.Instance.OutputSUPFile = idx;
+      With(new Dictionary<string, Action<Form>> { { "ChooseLanguage", f => {
+        UI.Get<ComboBox>(f, "cbStreamLanguage").SelectedItem = "French";
+        UI.Click(f, "bOK"); } } },
+        () => UI.Click(form, "miSave"));
+      Assert.Contains("id: fr, index: 0", File.ReadAllText(idx));
+      Assert.Equal(3, File.ReadAllText(idx).Split(new[] { "timestamp:" }, StringSplitOptions.None).Length - 1);
+    }
+
+    [Fact]
+    public void FindSelectsTheNextSubtitleWithTheText()
+    {
+      With(new Dictionary<string, Action<Form>> { { "FindText", f => {
+        UI.Get<TextBox>(f, "tbText").Text = "line 3";
+        f.AcceptButton.PerformClick(); } } },
+        () => UI.Click(form, "miFind"));
+      Assert.Equal(2, UI.Get<ListView>(form, "listViewEx1").SelectedItems[0].Index);
+    }
+
+    [Fact]
+    public void AMicroDvdFileWithoutARateAsksForOne()
+    {
+      string file = Path.Combine(folder, "movie.sub");
+      File.WriteAllText(file, "{25}{75}First\n{250}{300}Second\n");
+      With(new Dictionary<string, Action<Form>> { { "dialogSubtitleFrameRate", f => {
+        UI.Get<RadioButton>(f, "radioButton5").Checked = true;
+        UI.Click(f, "ContinueButton"); } } },
+        () => form.OpenSubtitleFile(file));
+      Assert.Equal(new[] { 833, 8333 }, new[] { subs.GetStartTime(0), subs.GetStartTime(1) });
+    }
+  }
+}
