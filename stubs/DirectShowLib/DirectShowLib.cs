@@ -81,6 +81,7 @@ namespace DirectShowLib
     int get_Duration(out double length);
   }
 
+  [Guid("55669982-37ff-4f87-9721-cc40b7e8646e")]
   public interface IVideoWindow
   {
     int put_Owner(IntPtr owner);
@@ -459,6 +460,7 @@ namespace DirectShowLib.Dvd
   {
   }
 
+  [Guid("f4bd408f-53e3-4c53-b13a-283b52d7af7c")]
   public interface IDvdControl2
   {
     int SetDVDDirectory(string path);
@@ -476,6 +478,7 @@ namespace DirectShowLib.Dvd
     int ActivateAtPosition(Point point);
   }
 
+  [Guid("b22a32ad-e389-4726-a4bf-5bd2daa5a4a6")]
   public interface IDvdInfo2
   {
     int GetCmdFromEvent(IntPtr param, out IDvdCmd cmd);
@@ -510,6 +513,7 @@ namespace DirectShowLib.Dvd
       return hr;
     }
 
+    /// <summary>The interface asked for by its GUID: the navigator's, or the graph's video window.</summary>
     public int GetDvdInterface(Guid riid, out object unknown)
     {
       if (riid == typeof(IDvdControl2).GUID || riid == typeof(IDvdInfo2).GUID)
