@@ -18,17 +18,35 @@ namespace DirectShowLib
     [DllImport("libc", SetLastError = true)]
     private static extern IntPtr mmap(IntPtr addr, UIntPtr length, int prot, int flags, int fd, IntPtr offset);
 
-    private const int PROT_READ_WRITE = 3, MAP_PRIVATE_ANONYMOUS_32BIT = 0x02 | 0x20 | 0x40;
+    [DllImport("libc")]
+    private static extern int munmap(IntPtr addr, UIntPtr length);
+
+    private const int PROT_READ_WRITE = 3, MAP_PRIVATE_ANONYMOUS = 0x02 | 0x20;
     private const string Version = "stand-in 1.0";
+    private static long nextHint = 0x10000000;
     private int version, videoProps;
     private Rectangle overlay;
     private IntPtr overlayPixels = IntPtr.Zero;
     private bool osd = true;
 
+    /// <summary>
+    /// Memory below 2 GB, asked for at rising addresses until the system gives one there; 0 when
+    /// none can be had.
+    /// </summary>
     private static int Allocate(int bytes)
     {
-      IntPtr p = mmap(IntPtr.Zero, (UIntPtr)(uint)Math.Max(1, bytes), PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS_32BIT, -1, IntPtr.Zero);
-      return p.ToInt64() == -1 ? 0 : (int)p.ToInt64();
+      UIntPtr length = (UIntPtr)(uint)Math.Max(1, bytes);
+      for (int tries = 0; tries < 64; tries++)
+      {
+        long hint = nextHint;
+        nextHint += (Math.Max(1, bytes) + 0xFFFF) & ~0xFFFF;
+        if (nextHint >= int.MaxValue) nextHint = 0x10000000;
+        IntPtr p = mmap((IntPtr)hint, length, PROT_READ_WRITE, MAP_PRIVATE_ANONYMOUS, -1, IntPtr.Zero);
+        if (p.ToInt64() == -1) return 0;
+        if (p.ToInt64() + bytes < int.MaxValue) return (int)p.ToInt64();
+        munmap(p, length);
+      }
+      return 0;
     }
 
     public SCSubtitleFilter()
