@@ -165,5 +165,26 @@ namespace SubtitleCreator.Tests
       // From 25 to 23.976 frames a second: each time grows by 25 / 23.976.
       Assert.Equal(new[] { 1043, 10427 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
     }
+
+    [Fact]
+    public void SavedSettingsAreReadBackAndDefaultsComeBackOnRestore()
+    {
+      Settings settings = Settings.Instance;
+      UI.Click(form, "miShowActualOutput");
+      settings.outlineWidth = 5;
+      UI.Click(form, "miSaveSettings");
+      settings.ShowActualOutput = false;
+      settings.outlineWidth = 1;
+      settings.Read();
+      Assert.True(settings.ShowActualOutput);
+      Assert.Equal(5f, settings.outlineWidth);
+
+      UI.Click(form, "miRestoreDefaultSettings");
+      Assert.False(settings.ShowActualOutput);
+      Assert.False(UI.Get<ToolStripMenuItem>(form, "miShowActualOutput").Checked);
+      Assert.Equal(3f, settings.outlineWidth);
+      settings.Read();
+      Assert.False(settings.ShowActualOutput);
+    }
   }
 }
