@@ -730,10 +730,13 @@ namespace SubtitleCreator
         return fs.Read(start, 0, 4) == 4 && start[0] == 0 && start[1] == 0 && start[2] == 1 && start[3] == 0xBA;
     }
 
+    /// <summary>
+    /// Shifts the subtitles; with none in the list, the pictures read to synchronise with.
+    /// </summary>
     private void miShiftTime_Click(object sender, EventArgs e)
     {
-      if (mySubs.Count == 0) return;
-      if (new ShiftTimeForm(false).ShowDialog(this) == DialogResult.OK)
+      if (mySubs.Count == 0 && mySUPs.GetNoOfSubtitles() == 0) return;
+      if (new ShiftTimeForm(mySubs.Count == 0).ShowDialog(this) == DialogResult.OK)
       {
         SubtitleTextHasChanged = true;
         DisplaySubtitles();

@@ -146,6 +146,25 @@ namespace SubtitleCreator.Tests
       }
       Assert.Equal(new[] { 3500, 12500 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
       Assert.Equal("00:00:03,500", List.Items[0].SubItems[2].Text);
+
+      // With no subtitles in the list, the pictures read to synchronise with are shifted.
+      string sup = Path.ChangeExtension(file, "sup");
+      SUP.Instance.WriteSUP(subs, sup, null);
+      SUP.Instance.Filename = sup;
+      SUP.Instance.ReadSUP(null, new System.ComponentModel.DoWorkEventArgs(null));
+      subs.Clear();
+      t = UI.Answer(new Dictionary<string, Action<Form>> {
+        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "-00:00:01,000"; UI.Click(f, "bShiftTime"); } },
+        { "MessageBox", f => f.Close() } });
+      try
+      {
+        UI.Click(form, "miShiftTime");
+      }
+      finally
+      {
+        t.Stop();
+      }
+      Assert.Equal(2500, SUP.Instance.GetStartTimeMsec(0));
     }
 
     [Fact]
