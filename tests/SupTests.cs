@@ -134,5 +134,42 @@ namespace SubtitleCreator.Tests
       Assert.Equal(Color.FromArgb(235, 235, 235).ToArgb(), white.ToArgb());
       Assert.True(red.R > 230 && red.G < 30 && red.B < 30, red.ToString());
     }
+
+    [Fact]
+    public void AKaraokePartIsWrittenAsAColourChangeAndReadBackInItsColour()
+    {
+      Settings settings = Settings.Instance;
+      RenderType old = settings.renderType;
+      settings.renderType = RenderType.Simple;
+      try
+      {
+        Subtitles subs = new Subtitles();
+        Subtitle sub = new Subtitle(Subtitle.DTOffset.AddMilliseconds(1000), Subtitle.DTOffset.AddMilliseconds(3000)) { Text = "<k>Sing</k> along with me" };
+        subs.Add(sub);
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".sup");
+        SUP.Instance.WriteSUP(subs, file, null);
+        Read(file);
+
+        Color karaoke = settings.Colors[sub.GetSubtitleSettings(false).GetColorIndex(PixelType.Karaoke)];
+        Rectangle region = sub.colCon.region;
+        region.Offset(sub.GetSubtitleSettings(false).X, sub.GetSubtitleSettings(false).Y);
+        Rectangle position = SUP.Instance.GetBitmapPosition(0);
+        Bitmap bmp = SUP.Instance.GetBitmap(0);
+        int inside = 0, outside = 0;
+        for (int y = 0; y < bmp.Height; y++)
+          for (int x = 0; x < bmp.Width; x++)
+            if (bmp.GetPixel(x, y).A > 0 && bmp.GetPixel(x, y).ToArgb() == karaoke.ToArgb())
+            {
+              if (region.Contains(position.X + x, position.Y + y)) inside++;
+              else outside++;
+            }
+        Assert.True(inside > 20, "karaoke pixels: " + inside);
+        Assert.Equal(0, outside);
+      }
+      finally
+      {
+        settings.renderType = old;
+      }
+    }
   }
 }
