@@ -56,21 +56,6 @@ namespace SubtitleCreator.Tests
       typeof(PreviewForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
     }
 
-    /// <summary>Runs a job with its dialogs answered; a message box that comes up is closed.</summary>
-    private void With(Dictionary<string, Action<Form>> answers, Action job)
-    {
-      if (!answers.ContainsKey("MessageBox")) answers.Add("MessageBox", f => f.Close());
-      Timer t = UI.Answer(answers);
-      try
-      {
-        job();
-      }
-      finally
-      {
-        t.Stop();
-      }
-    }
-
     private static void Link(Form sync, string pictures, int picture, int subtitle)
     {
       UI.Get<ListBox>(sync, pictures).SelectedIndex = picture;
@@ -81,7 +66,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void TwoLinksToPicturesMapTheTimesBetweenThem()
     {
-      With(new Dictionary<string, Action<Form>> { { "SyncForm", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "SyncForm", f => {
         Link(f, "listBoxSUP", 0, 0);
         Link(f, "listBoxSUP", 1, 2);
         UI.Click(f, "buttonSynchronize");
@@ -94,7 +79,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void WithOneLinkLeftToReferenceSubtitlesEverySubtitleShifts()
     {
-      With(new Dictionary<string, Action<Form>> { { "SyncForm", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "SyncForm", f => {
         Link(f, "lbTextBasedSubtitles", 0, 0);
         Link(f, "lbTextBasedSubtitles", 1, 1);
         UI.Click(f, "buttonDeleteLink");
@@ -109,7 +94,7 @@ namespace SubtitleCreator.Tests
     public void ANewProfileIsKeptWithOkAndAnEditIsDroppedWithCancel()
     {
       int profiles = Settings.Instance.Profiles.Count;
-      With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => {
         UI.Click(f, "bNewProfile");
         UI.Get<TextBox>(f, "tbProfileName").Text = "Large";
         UI.Click(f, "bOK"); } } },
@@ -117,7 +102,7 @@ namespace SubtitleCreator.Tests
       Assert.Equal(profiles + 1, Settings.Instance.Profiles.Count);
       Assert.Contains("<Name>Large</Name>", File.ReadAllText(Settings.SettingsFile));
 
-      With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => {
         UI.Get<TextBox>(f, "tbProfileName").Text = "Renamed";
         UI.Click(f, "bCancel"); } } },
         () => UI.Click(form, "miManageProfiles"));
@@ -127,7 +112,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void TranslatingWritesTheTranslationBesideTheSubtitles()
     {
-      With(new Dictionary<string, Action<Form>> { { "TranslateForm", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "TranslateForm", f => {
         UI.Get<ComboBox>(f, "comboBoxTranslateOptions").SelectedItem = "English to French";
         UI.Click(f, "bTranslate");
         Button ok = UI.Get<Button>(f, "bOK");
@@ -141,7 +126,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void PicturesTypedOutAsTextOpenAsSubtitles()
     {
-      With(new Dictionary<string, Action<Form>> { { "TranslateSupToSrtForm", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "TranslateSupToSrtForm", f => {
         TextBox text = UI.Get<TextBox>(f, "subtitleTextBox");
         text.Text = "First picture";
         UI.Get<ListBox>(f, "listBoxSUP").SelectedIndex = 1;
@@ -157,7 +142,7 @@ namespace SubtitleCreator.Tests
     {
       string idx = Path.Combine(folder, "movie.idx");
       Settings.Instance.OutputSUPFile = idx;
-      With(new Dictionary<string, Action<Form>> { { "ChooseLanguage", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "ChooseLanguage", f => {
         UI.Get<ComboBox>(f, "cbStreamLanguage").SelectedItem = "French";
         UI.Click(f, "bOK"); } } },
         () => UI.Click(form, "miSave"));
@@ -168,7 +153,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void FindSelectsTheNextSubtitleWithTheText()
     {
-      With(new Dictionary<string, Action<Form>> { { "FindText", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "FindText", f => {
         UI.Get<TextBox>(f, "tbText").Text = "line 3";
         f.AcceptButton.PerformClick(); } } },
         () => UI.Click(form, "miFind"));
@@ -180,7 +165,7 @@ namespace SubtitleCreator.Tests
     {
       string file = Path.Combine(folder, "movie.sub");
       File.WriteAllText(file, "{25}{75}First\n{250}{300}Second\n");
-      With(new Dictionary<string, Action<Form>> { { "dialogSubtitleFrameRate", f => {
+      UI.With(new Dictionary<string, Action<Form>> { { "dialogSubtitleFrameRate", f => {
         UI.Get<RadioButton>(f, "radioButton5").Checked = true;
         UI.Click(f, "ContinueButton"); } } },
         () => form.OpenSubtitleFile(file));

@@ -133,17 +133,9 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void ShiftingTimeMovesEverySubtitle()
     {
-      Timer t = UI.Answer(new Dictionary<string, Action<Form>> {
-        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "+00:00:02,500"; UI.Click(f, "bShiftTime"); } },
-        { "MessageBox", f => f.Close() } });
-      try
-      {
-        UI.Click(form, "miShiftTime");
-      }
-      finally
-      {
-        t.Stop();
-      }
+      UI.With(new Dictionary<string, Action<Form>> {
+        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "+00:00:02,500"; UI.Click(f, "bShiftTime"); } } },
+        () => UI.Click(form, "miShiftTime"));
       Assert.Equal(new[] { 3500, 12500 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
       Assert.Equal("00:00:03,500", List.Items[0].SubItems[2].Text);
 
@@ -153,17 +145,9 @@ namespace SubtitleCreator.Tests
       SUP.Instance.Filename = sup;
       SUP.Instance.ReadSUP(null, new System.ComponentModel.DoWorkEventArgs(null));
       subs.Clear();
-      t = UI.Answer(new Dictionary<string, Action<Form>> {
-        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "-00:00:01,000"; UI.Click(f, "bShiftTime"); } },
-        { "MessageBox", f => f.Close() } });
-      try
-      {
-        UI.Click(form, "miShiftTime");
-      }
-      finally
-      {
-        t.Stop();
-      }
+      UI.With(new Dictionary<string, Action<Form>> {
+        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "-00:00:01,000"; UI.Click(f, "bShiftTime"); } } },
+        () => UI.Click(form, "miShiftTime"));
       Assert.Equal(2500, SUP.Instance.GetStartTimeMsec(0));
     }
 
@@ -171,16 +155,9 @@ namespace SubtitleCreator.Tests
     public void ConvertingTheFrameRateScalesTheTimes()
     {
       Queue<string> rates = new Queue<string>(new[] { "radioButton3", "radioButton0" });
-      Timer t = UI.Answer(new Dictionary<string, Action<Form>> {
-        { "dialogSubtitleFrameRate", f => { UI.Get<RadioButton>(f, rates.Dequeue()).Checked = true; UI.Click(f, "ContinueButton"); } } });
-      try
-      {
-        UI.Click(form, "miConvertFrameRate");
-      }
-      finally
-      {
-        t.Stop();
-      }
+      UI.With(new Dictionary<string, Action<Form>> {
+        { "dialogSubtitleFrameRate", f => { UI.Get<RadioButton>(f, rates.Dequeue()).Checked = true; UI.Click(f, "ContinueButton"); } } },
+        () => UI.Click(form, "miConvertFrameRate"));
       // From 25 to 23.976 frames a second: each time grows by 25 / 23.976.
       Assert.Equal(new[] { 1043, 10427 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
     }

@@ -46,11 +46,12 @@ namespace SubtitleCreator.Tests
     }
 
     /// <summary>
-    /// While the returned timer runs, each form that opens whose type name holds a key is handed,
-    /// once, to that key's answer.
+    /// Runs a job while each form that opens whose type name holds a key is handed, once, to that
+    /// key's answer; a message box without an answer of its own is closed.
     /// </summary>
-    public static Timer Answer(Dictionary<string, Action<Form>> answers)
+    public static void With(Dictionary<string, Action<Form>> answers, Action job)
     {
+      if (!answers.ContainsKey("MessageBox")) answers.Add("MessageBox", f => f.Close());
       HashSet<Form> done = new HashSet<Form>();
       Timer timer = new Timer { Interval = 100 };
       timer.Tick += delegate
@@ -66,7 +67,14 @@ namespace SubtitleCreator.Tests
             }
       };
       timer.Start();
-      return timer;
+      try
+      {
+        job();
+      }
+      finally
+      {
+        timer.Stop();
+      }
     }
 
     private static IEnumerable<Form> Cast(this FormCollection forms)
