@@ -560,6 +560,7 @@ namespace SubtitleCreator
 					// ReadProfiles runs first, then the index is stored.
 					ReadProfiles(nr);
 					mySettings.selectedProfile  = nr;
+					mySettings.profilesActive = true;
 					CheckSub(-1);
 				}
 				else
@@ -786,7 +787,7 @@ namespace SubtitleCreator
 			if (this.dvdCtrl != null)
 			{
 				IDvdCmd pCmd;
-				int hr = this.dvdCtrl.ShowMenu(DvdMenuId.Title, DvdCmdFlags.Flush | DvdCmdFlags.Block, out pCmd);
+				int hr = this.dvdCtrl.ShowMenu(DvdMenuId.Root, DvdCmdFlags.Flush | DvdCmdFlags.Block, out pCmd);
 				DsError.ThrowExceptionForHR( hr );
 			}
 		}

@@ -216,7 +216,7 @@ namespace SubtitleCreator
             bDelSubtitle.Enabled = true;
             bSynchronize.Enabled = true;
             String[] row = new String[2];
-            DateTime curr = new DateTime(1, 1, 1, currnTime.bHours, currnTime.bMinutes, currnTime.bSeconds, (int)Math.Round(currnTime.bFrames * 100f / (myDVDInfo.IsPAL ? 25 : (float)29.97)));
+            DateTime curr = new DateTime(1, 1, 1, currnTime.bHours, currnTime.bMinutes, currnTime.bSeconds, (int)Math.Round(currnTime.bFrames * 1000f / (myDVDInfo.IsPAL ? 25 : (float)29.97)));
             int sub_duration = mySubs.GetDuration(Selected);
             // The playback position is taken as the end of the subtitle, so the stored sync time
             // is that position minus the subtitle's duration.

@@ -18,7 +18,7 @@ namespace SubtitleCreator
   /// </summary>
   public partial class PreviewForm : Form
   {
-    private string paletteFormat = "MXP";
+    private string paletteFormat = "IFO";
     private string snapshotFolder = Path.GetTempPath();
     private int snapshotNumber = 0;
     private int lastShift = 0;
@@ -28,13 +28,13 @@ namespace SubtitleCreator
     private void miCreateNewSubtitleFile_Click(object sender, EventArgs e)
     {
       if (!AskToSave()) return;
+      SetLineHeightListView(true);
       mySubs.Clear();
       mySubs.Add(new Subtitle(Subtitle.DTOffset.AddSeconds(1), Subtitle.DTOffset.AddSeconds(3)));
       mySettings.InputSRTFile = "_Untitled.srt";
       mySettings.StartNewSubtitleFile.Clear();
       mySettings.StartNewSubtitleFile.Add(0);
       SubtitleTextHasChanged = false;
-      SetLineHeightListView(true);
       DisplaySubtitles();
     }
 
@@ -93,6 +93,7 @@ namespace SubtitleCreator
     /// </summary>
     private void ReadIfo(string file)
     {
+      if (Path.GetFileName(file).ToUpper() == "VIDEO_TS.IFO") file = myDVDInfo.DetermineMovieIFO(Path.GetDirectoryName(file));
       mySettings.InputIFOFile = file;
       myDVDInfo.ReadIFO(file);
       mySettings.SetColorPaletteMovie(1);
@@ -203,7 +204,7 @@ namespace SubtitleCreator
     {
       miExpressMode.Checked = !miExpressMode.Checked;
       ColorPositionPanel.Visible = SynchronizePanel.Visible = WizardProgressPanel.Visible = !miExpressMode.Checked;
-      if (!miExpressMode.Checked) ColorPositionPanel.Visible = mySettings.ShowPosition;
+      if (!miExpressMode.Checked) SynchronizePanel.Visible = !(ColorPositionPanel.Visible = mySettings.ShowPosition);
     }
 
     #endregion
@@ -809,7 +810,7 @@ namespace SubtitleCreator
     private void GoogleTranslateToolStripMenuItemClick(object sender, EventArgs e)
     {
       if (mySubs.Count == 0) return;
-      new TranslateForm().ShowDialog(this);
+      if (new TranslateForm().ShowDialog(this) == DialogResult.OK) OpenSubtitleFile(mySettings.InputSRTFile);
     }
 
     private void TranslateSUPToSRTToolStripMenuItemClick(object sender, EventArgs e)
@@ -830,6 +831,7 @@ namespace SubtitleCreator
       mySUPs.ReadSUP(null, new DoWorkEventArgs(null));
       Cursor = Cursors.Default;
       new TranslateSupToSrtForm().ShowDialog(this);
+      DisplaySubtitles();
     }
 
     /// <summary>Moves the pictures read from a SUP so that each ends where the subtitle area does.</summary>
@@ -1016,8 +1018,8 @@ namespace SubtitleCreator
     private void jump2Subtitle_Click(object sender, EventArgs e)
     {
       if (dvdCtrl == null || !HasSelection()) return;
-      DateTime t = mySubs[SelectedSub].StartTime.AddSeconds(-2);
-      if (t.Ticks < 0) t = Subtitle.DTOffset;
+      DateTime start = mySubs[SelectedSub].StartTime;
+      DateTime t = start.Ticks < 2 * TimeSpan.TicksPerSecond ? Subtitle.DTOffset : start.AddSeconds(-2);
       DvdHMSFTimeCode time = new DvdHMSFTimeCode();
       time.bHours = (byte)t.Hour;
       time.bMinutes = (byte)t.Minute;
@@ -1320,6 +1322,8 @@ namespace SubtitleCreator
     {
       if (e.KeyChar == (char)Keys.Enter && HasSelection())
         SetSubtitleText(textBoxSubtitle.Text);
+      else if (e.KeyChar == (char)Keys.Escape && HasSelection())
+        SetSubtitleText(listViewEx1.Items[Selected].SubItems[5].Text);
     }
 
     private void timerTick(object sender, EventArgs e)
@@ -1375,6 +1379,7 @@ namespace SubtitleCreator
       {
         mySettings.backgndFile = files[0];
         myBackground = new BackgroundImage(mySettings.backgndFile, mySettings.FrameMarkers);
+        nupHorizontalScale.Value = 1 / myBackground.PixelAspectRatio;
         ResizePreviewForm();
       }
       else

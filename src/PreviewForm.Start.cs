@@ -2,8 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using DirectShowLib.Dvd;
 
@@ -26,7 +28,7 @@ namespace SubtitleCreator
     private Bitmap previewFrame;
     private decimal previewScaleX, previewScaleY;
     /// <summary>Rows of the list kept above the selected subtitle (Synchronize, Display).</summary>
-    private int displayLine = 0;
+    private int displayLine = 2;
     /// <summary>A palette copied with Formatting, Copy palette.</summary>
     private Color[] copiedPalette;
 
@@ -34,6 +36,8 @@ namespace SubtitleCreator
 
     public PreviewForm()
     {
+      // As in ChooseLanguage: set before the controls are made, so they load that culture's resources.
+      if (mySettings.UseCulture != "ignore") Thread.CurrentThread.CurrentUICulture = new CultureInfo(mySettings.UseCulture);
       InitializeComponent();
       // A control docked to fill takes what the others leave only when it is docked last, that is,
       // when it stands first in its parent's z-order.
