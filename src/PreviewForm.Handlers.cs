@@ -1095,20 +1095,67 @@ namespace SubtitleCreator
       ToggleFullScreen();
     }
 
-    /// <summary>The DVD stand-in names no streams, so "none" is all there is to pick.</summary>
     private void SetAudioLanguageToolStripMenuItemDropDownOpening(object sender, EventArgs e)
     {
-      noAudioToolStripMenuItem.Checked = true;
+      ShowStreams(setAudioLanguageToolStripMenuItem, noAudioToolStripMenuItem);
     }
 
     private void SetSubtitleLanguageToolStripMenuItemDropDownOpening(object sender, EventArgs e)
     {
-      noSubtitlesToolStripMenuItem.Checked = true;
+      ShowStreams(setSubtitleLanguageToolStripMenuItem, noSubtitlesToolStripMenuItem);
     }
 
+    /// <summary>The menu itself selects nothing: its items do.</summary>
     private void SetSubtitleLanguageToolStripMenuItemClick(object sender, EventArgs e)
     {
-      noSubtitlesToolStripMenuItem.Checked = true;
+    }
+
+    /// <summary>
+    /// Lists the DVD's audio or subtitle streams by language after the menu's "none" item and ticks
+    /// the one playing; "none" is ticked when subtitles are off, and "No audio" shows only on a disc without audio.
+    /// </summary>
+    private void ShowStreams(ToolStripMenuItem menu, ToolStripMenuItem none)
+    {
+      bool audio = menu == setAudioLanguageToolStripMenuItem, off = true;
+      int count = 0, current = 0, language = 0;
+      if (dvdInfo != null)
+      {
+        if (audio) off = dvdInfo.GetCurrentAudio(out count, out current) != 0 || count == 0;
+        else dvdInfo.GetCurrentSubpicture(out count, out current, out off);
+      }
+      menu.DropDownItems.Clear();
+      menu.DropDownItems.Add(none);
+      none.Tag = -1;
+      none.Checked = off;
+      none.Visible = off || !audio;
+      none.Click -= StreamClick;
+      none.Click += StreamClick;
+      for (int i = 0; i < count; i++)
+      {
+        if (audio) dvdInfo.GetAudioLanguage(i, out language);
+        else dvdInfo.GetSubpictureLanguage(i, out language);
+        ToolStripMenuItem mi = new ToolStripMenuItem(language == 0 ? (i + 1).ToString() : new CultureInfo(language).DisplayName);
+        mi.Tag = i;
+        mi.Checked = !off && i == current;
+        mi.Click += StreamClick;
+        menu.DropDownItems.Add(mi);
+      }
+    }
+
+    /// <summary>Plays the stream clicked; "none" turns the subtitles off.</summary>
+    private void StreamClick(object sender, EventArgs e)
+    {
+      ToolStripMenuItem mi = (ToolStripMenuItem)sender;
+      int stream = (int)mi.Tag;
+      IDvdCmd cmd;
+      if (dvdCtrl == null) return;
+      if (mi.OwnerItem == setAudioLanguageToolStripMenuItem)
+      {
+        if (stream >= 0) dvdCtrl.SelectAudioStream(stream, DvdCmdFlags.None, out cmd);
+        return;
+      }
+      if (stream >= 0) dvdCtrl.SelectSubpictureStream(stream, DvdCmdFlags.None, out cmd);
+      dvdCtrl.SetSubpictureState(stream >= 0, DvdCmdFlags.None, out cmd);
     }
 
     private void SetSnapshotFolder(object sender, EventArgs e)
