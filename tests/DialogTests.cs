@@ -121,6 +121,7 @@ namespace SubtitleCreator.Tests
         () => UI.Click(form, "googleTranslateToolStripMenuItem"));
       string saved = File.ReadAllText(Path.Combine(folder, "movie_EnglishToFrench.srt"));
       Assert.Contains("[French] Line 2", saved);
+      Assert.Equal("[French] Line 2", UI.Get<ListView>(form, "listViewEx1").Items[1].SubItems[5].Text);
     }
 
     [Fact]
@@ -135,6 +136,12 @@ namespace SubtitleCreator.Tests
         () => Run("TranslateSupToSrt", Sup(2000, 42000)));
       Assert.Equal(new[] { "First picture", "Second picture" }, new[] { subs[0].Text, subs[1].Text });
       Assert.Equal(42000, subs.GetStartTime(1));
+
+      // A SUP without pictures leaves no subtitles, and the list shows none when its window is closed.
+      UI.With(new Dictionary<string, Action<Form>> { { "TranslateSupToSrtForm", f => f.Close() } },
+        () => Run("TranslateSupToSrt", Sup()));
+      Assert.Equal(0, subs.Count);
+      Assert.Equal(0, UI.Get<ListView>(form, "listViewEx1").Items.Count);
     }
 
     [Fact]

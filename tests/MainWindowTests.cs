@@ -87,6 +87,65 @@ namespace SubtitleCreator.Tests
 
       string saved = File.ReadAllText(file);
       Assert.Contains("00:00:00,500 --> 00:00:03,000" + Environment.NewLine + "Changed text", saved);
+
+      // Escape puts back the text of before the edit, in the list and in the subtitle.
+      Select(2);
+      UI.Click(form, "miEditText");
+      text.Text = "Cancelled";
+      UI.Press(text, (char)Keys.Escape);
+      Assert.Equal(new[] { "Third subtitle", "Third subtitle" }, new[] { List.Items[2].SubItems[5].Text, subs[2].Text });
+    }
+
+    [Fact]
+    public void ANewFileAfterALineWasUntickedHoldsOneLine()
+    {
+      List.Items[1].Checked = false;
+      Assert.False(subs[1].Include);
+      UI.Click(form, "miCreateNewSubtitleFile");
+      Assert.Equal(1, subs.Count);
+      Assert.Equal(1, List.Items.Count);
+    }
+
+    [Fact]
+    public void LeavingExpressModeBringsBackThePanelThatWasShowing()
+    {
+      Panel colours = UI.Get<Panel>(form, "ColorPositionPanel"), sync = UI.Get<Panel>(form, "SynchronizePanel");
+      foreach (string shown in new[] { "bSyncDVD", "bSetSubitleColorsPosition" })
+      {
+        typeof(PreviewForm).GetMethod("MainPanelButtonClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { UI.Get<object>(form, shown), EventArgs.Empty });
+        UI.Click(form, "miExpressMode");
+        Assert.False(colours.Visible || sync.Visible);
+        UI.Click(form, "miExpressMode");
+        Assert.Equal(new[] { shown == "bSetSubitleColorsPosition", shown == "bSyncDVD" }, new[] { colours.Visible, sync.Visible });
+      }
+    }
+
+    [Fact]
+    public void APictureDroppedOnThePanelBecomesTheBackgroundAtItsPixelAspect()
+    {
+      string picture = Path.ChangeExtension(file, "jpg");
+      using (Bitmap wide = new Bitmap(1024, 576)) wide.Save(picture, System.Drawing.Imaging.ImageFormat.Jpeg);
+      DragEventArgs drop = new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { picture }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
+      typeof(PreviewForm).GetMethod("ColorPositionPanel_DragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, drop });
+      Assert.Equal(picture, Settings.Instance.backgndFile);
+      Assert.Equal(1 / 1.422m, UI.Get<NumericUpDown>(form, "nupHorizontalScale").Value);
+    }
+
+    [Fact]
+    public void TheLanguageChosenIsTheInterfacesFromTheNextStart()
+    {
+      System.Globalization.CultureInfo system = System.Threading.Thread.CurrentThread.CurrentUICulture;
+      Settings.Instance.UseCulture = "nl";
+      try
+      {
+        new PreviewForm().Dispose();
+        Assert.Equal("nl", System.Threading.Thread.CurrentThread.CurrentUICulture.Name);
+      }
+      finally
+      {
+        Settings.Instance.UseCulture = "ignore";
+        System.Threading.Thread.CurrentThread.CurrentUICulture = system;
+      }
     }
 
     [Fact]
