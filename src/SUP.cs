@@ -5,6 +5,8 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 
@@ -363,10 +365,19 @@ namespace SubtitleCreator
       }
     }
 
+    /// <summary>
+    /// Makes a 4-bit picture of the pixels' indices: entries 0-3 of its palette are the unit's four
+    /// colours with their transparencies, and a colour change's colours are added after them.
+    /// </summary>
     private static Bitmap DecodePixels(byte[] spu, SubPicture p, int[] fieldOffset, List<int[]> colourChanges)
     {
-      Color[] palette = Settings.Instance.Colors;
-      Bitmap bmp = new Bitmap(Math.Max(1, p.Position.Width), Math.Max(1, p.Position.Height), PixelFormat.Format32bppArgb);
+      int width = Math.Max(1, p.Position.Width), height = Math.Max(1, p.Position.Height);
+      Bitmap bmp = new Bitmap(width, height, PixelFormat.Format4bppIndexed);
+      BitmapData data = bmp.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, PixelFormat.Format4bppIndexed);
+      byte[] pixels = new byte[data.Stride * height];
+      // An entry is a colour index and a transparency, as colour << 4 | transparency.
+      List<int> entries = new List<int>();
+      for (int type = 0; type < 4; type++) entries.Add(p.Colors[type] << 4 | p.Transparency[type]);
       int[] nibble = new int[] { fieldOffset[0] * 2, fieldOffset[1] * 2 };
       for (int y = 0; y < p.Position.Height; y++)
       {
@@ -382,19 +393,34 @@ namespace SubtitleCreator
           if (run == 0) run = p.Position.Width - x;
           for (int end = Math.Min(p.Position.Width, x + run); x < end; x++)
           {
-            byte colour = p.Colors[type], transparency = p.Transparency[type];
+            int entry = type;
             int[] change = FindColourChange(colourChanges, p.Position.Y + y, p.Position.X + x);
             if (change != null)
             {
-              colour = (byte)change[type];
-              transparency = (byte)change[4 + type];
+              int changed = change[type] << 4 | change[4 + type];
+              entry = entries.IndexOf(changed);
+              if (entry < 0 && entries.Count < 16)
+              {
+                entries.Add(changed);
+                entry = entries.Count - 1;
+              }
+              if (entry < 0) entry = type;
             }
-            bmp.SetPixel(x, y, Color.FromArgb(transparency * 17, palette[colour]));
+            pixels[y * data.Stride + x / 2] |= (byte)(x % 2 == 0 ? entry << 4 : entry);
           }
         }
         // Each line starts on a byte boundary.
         nibble[field] += nibble[field] & 1;
       }
+      Marshal.Copy(pixels, 0, data.Scan0, pixels.Length);
+      bmp.UnlockBits(data);
+      ColorPalette palette = bmp.Palette;
+      for (int i = 0; i < entries.Count; i++)
+        palette.Entries[i] = Color.FromArgb((entries[i] & 0x0F) * 17, Settings.Instance.Colors[entries[i] >> 4]);
+      // The palette says that its colours have alpha, so that drawing the picture keeps them transparent.
+      FieldInfo flags = typeof(ColorPalette).GetField("_flags", BindingFlags.NonPublic | BindingFlags.Instance) ?? typeof(ColorPalette).GetField("flags", BindingFlags.NonPublic | BindingFlags.Instance);
+      if (flags != null) flags.SetValue(palette, 1);
+      bmp.Palette = palette;
       return bmp;
     }
 

@@ -149,6 +149,31 @@ namespace SubtitleCreator.Tests
     }
 
     [Fact]
+    public void AListReadFromASupIsSavedAsSupAndAsVobSubWithTheSamePictures()
+    {
+      string sup = Path.ChangeExtension(file, "sup");
+      SUP.Instance.WriteSUP(subs, sup, null);
+      form.OpenSubtitleFile(sup);
+      for (DateTime end = DateTime.Now.AddSeconds(10); (subs.Count == 0 || subs[0].Text != "<p/>") && DateTime.Now < end; ) Application.DoEvents();
+      Bitmap[] read = { subs[0].Bmp, subs[2].Bmp };
+      foreach (string copy in new[] { file + ".copy.sup", file + ".copy.idx" })
+      {
+        Settings.Instance.OutputSUPFile = copy;
+        UI.With(new Dictionary<string, Action<Form>> { { "ChooseLanguage", f => UI.Click(f, "bOK") } }, () => UI.Click(form, "miSave"));
+        SUP.Instance.Filename = copy;
+        SUP.Instance.ReadSUP(null, new System.ComponentModel.DoWorkEventArgs(null));
+        for (int i = 0; i < 2; i++)
+        {
+          Bitmap again = SUP.Instance.GetBitmap(2 * i);
+          Assert.Equal(read[i].Size, again.Size);
+          for (int y = 0; y < again.Height; y++)
+            for (int x = 0; x < again.Width; x++)
+              Assert.True(read[i].GetPixel(x, y) == again.GetPixel(x, y) || read[i].GetPixel(x, y).A + again.GetPixel(x, y).A == 0, copy + " " + x + "," + y);
+        }
+      }
+    }
+
+    [Fact]
     public void SplittingAtTheLineBreakAndRemovingABreak()
     {
       Select(0);

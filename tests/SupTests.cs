@@ -54,6 +54,10 @@ namespace SubtitleCreator.Tests
           Assert.InRange((sup.GetEndTime(i) - subs[i].EndTime).TotalMilliseconds, -12, 0);
           Assert.Equal(position, sup.GetBitmapPosition(i));
           Bitmap actual = sup.GetBitmap(i);
+          // The picture holds the pixel types 0-3; its palette, the unit's colours and transparencies.
+          Assert.Equal(System.Drawing.Imaging.PixelFormat.Format4bppIndexed, actual.PixelFormat);
+          for (int type = 0; type < 4; type++)
+            Assert.Equal(Color.FromArgb(sup.GetTransparency(i)[type] * 17, settings.Colors[sup.GetColors(i)[type]]).ToArgb(), actual.Palette.Entries[type].ToArgb());
           for (int y = 0; y < expected.Height; y++)
             for (int x = 0; x < expected.Width; x++)
             {
