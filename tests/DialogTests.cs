@@ -140,8 +140,8 @@ namespace SubtitleCreator.Tests
       // A SUP without pictures leaves no subtitles, and the list shows none when its window is closed.
       UI.With(new Dictionary<string, Action<Form>> { { "TranslateSupToSrtForm", f => f.Close() } },
         () => Run("TranslateSupToSrt", Sup()));
-      Assert.Equal(0, subs.Count);
-      Assert.Equal(0, UI.Get<ListView>(form, "listViewEx1").Items.Count);
+      Assert.Empty(subs);
+      Assert.Empty(UI.Get<ListView>(form, "listViewEx1").Items);
     }
 
     [Fact]

@@ -102,8 +102,8 @@ namespace SubtitleCreator.Tests
       List.Items[1].Checked = false;
       Assert.False(subs[1].Include);
       UI.Click(form, "miCreateNewSubtitleFile");
-      Assert.Equal(1, subs.Count);
-      Assert.Equal(1, List.Items.Count);
+      Assert.Single(subs);
+      Assert.Single(List.Items);
     }
 
     [Fact]
