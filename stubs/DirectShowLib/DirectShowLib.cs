@@ -564,19 +564,21 @@ namespace DirectShowLib
 
     public int SelectAudioStream(int stream, DvdCmdFlags flags, out IDvdCmd cmd)
     {
-      cmd = null;
-      if (stream < 0 || stream >= audio.Count) return E_INVALIDARG;
-      currentAudio = stream;
-      if (graph != null) graph.Queue(EventCode.DvdAudioStreamChange, stream);
-      return 0;
+      return Select(audio, stream, ref currentAudio, EventCode.DvdAudioStreamChange, out cmd);
     }
 
     public int SelectSubpictureStream(int stream, DvdCmdFlags flags, out IDvdCmd cmd)
     {
+      return Select(subpictures, stream, ref currentSubpicture, EventCode.DvdSubPicictureStreamChange, out cmd);
+    }
+
+    /// <summary>Makes one of the streams the current one and tells the change.</summary>
+    private int Select(List<string> streams, int stream, ref int current, EventCode change, out IDvdCmd cmd)
+    {
       cmd = null;
-      if (stream < 0 || stream >= subpictures.Count) return E_INVALIDARG;
-      currentSubpicture = stream;
-      if (graph != null) graph.Queue(EventCode.DvdSubPicictureStreamChange, stream);
+      if (stream < 0 || stream >= streams.Count) return E_INVALIDARG;
+      current = stream;
+      if (graph != null) graph.Queue(change, stream);
       return 0;
     }
 
