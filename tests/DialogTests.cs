@@ -27,7 +27,7 @@ namespace SubtitleCreator.Tests
 
     public void Dispose()
     {
-      form.Dispose();
+      UI.Dispose(form);
     }
 
     private string Srt(string name, params int[] starts)

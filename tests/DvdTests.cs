@@ -34,7 +34,7 @@ namespace SubtitleCreator.Tests
     public void Dispose()
     {
       UI.Click(form, "bPbackStop");
-      form.Dispose();
+      UI.Dispose(form);
     }
 
     /// <summary>

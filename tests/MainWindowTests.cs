@@ -28,7 +28,7 @@ namespace SubtitleCreator.Tests
 
     public void Dispose()
     {
-      form.Dispose();
+      UI.Dispose(form);
     }
 
     private ListView List

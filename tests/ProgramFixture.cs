@@ -39,6 +39,16 @@ namespace SubtitleCreator.Tests
       else ((Button)c).PerformClick();
     }
 
+    /// <summary>
+    /// Disposes the main window and then its components, which its own Dispose leaves: a timer it
+    /// started would tick on into the tests after it.
+    /// </summary>
+    public static void Dispose(PreviewForm form)
+    {
+      form.Dispose();
+      Get<System.ComponentModel.IContainer>(form, "components").Dispose();
+    }
+
     /// <summary>Raises KeyPress on a control, as typing the key does.</summary>
     public static void Press(Control c, char key)
     {
