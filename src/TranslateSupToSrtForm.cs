@@ -334,12 +334,12 @@ namespace SubtitleCreator {
 			else {
 				if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Down) {
 					SelectSubtitle(selectedSubtitle + 1);
-					e.Handled = true;
+					e.SuppressKeyPress = true;
 					return;//don't re-start timer
 				}
 				else if (e.KeyCode == Keys.Up) {
 					SelectSubtitle(selectedSubtitle - 1);
-					e.Handled = true;
+					e.SuppressKeyPress = true;
 					return;//don't re-start timer
 				}
 			}

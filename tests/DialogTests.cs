@@ -127,13 +127,17 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void PicturesTypedOutAsTextOpenAsSubtitles()
     {
+      string second = null;
       UI.With(new Dictionary<string, Action<Form>> { { "TranslateSupToSrtForm", f => {
         TextBox text = UI.Get<TextBox>(f, "subtitleTextBox");
         text.Text = "First picture";
-        UI.Get<ListBox>(f, "listBoxSUP").SelectedIndex = 1;
-        text.Text = "Second picture";
+        UI.Key(text, Keys.Return);
+        text.AppendText("Second picture");
+        second = text.Text;
         UI.Click(f, "okButton"); } } },
         () => Run("TranslateSupToSrt", Sup(2000, 42000)));
+      // Return went on to the second picture without typing a line break into it; the list is read from the saved file.
+      Assert.Equal("Second picture", second);
       Assert.Equal(new[] { "First picture", "Second picture" }, new[] { subs[0].Text, subs[1].Text });
       Assert.Equal(42000, subs.GetStartTime(1));
 

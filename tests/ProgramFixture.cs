@@ -49,6 +49,17 @@ namespace SubtitleCreator.Tests
       Get<System.ComponentModel.IContainer>(form, "components").Dispose();
     }
 
+    /// <summary>
+    /// Sends a key that types its own code, such as Return, to a control's window as the keyboard
+    /// does: its key-down, then the character it types.
+    /// </summary>
+    public static void Key(Control c, Keys key)
+    {
+      MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+      foreach (int message in new[] { 0x100, 0x102 }) // WM_KEYDOWN, WM_CHAR
+        wndProc.Invoke(c, new object[] { Message.Create(c.Handle, message, (IntPtr)(int)key, IntPtr.Zero) });
+    }
+
     /// <summary>Raises KeyPress on a control, as typing the key does.</summary>
     public static void Press(Control c, char key)
     {
