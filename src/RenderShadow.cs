@@ -61,7 +61,9 @@ namespace SubtitleCreator {
 			}
 			else {
 				// render background in background colour, with correct transparency
-				g.FillRectangle(new SolidBrush(ss.BackgroundARGBColor), 0, 0, bmp.Width, bmp.Height);
+				SolidBrush background = new SolidBrush(ss.BackgroundARGBColor);
+				g.FillRectangle(background, 0, 0, bmp.Width, bmp.Height);
+				background.Dispose();
 
 				// high quality rendering
 				g.InterpolationMode = InterpolationMode.High;
@@ -120,6 +122,7 @@ namespace SubtitleCreator {
 				g.DrawRectangle(pen, curSub.colCon.region);
 				pen.Dispose();
 			}
+			g.Dispose();
 
 			// Without cropping, the bitmap position equals the subtitle area.
 			bitmapPosition = subtitleArea;
@@ -136,7 +139,9 @@ namespace SubtitleCreator {
 					(int)(Math.Min(subtitleArea.Width, Math.Ceiling(tempR.X + tempR.Width + mySettings.outlineWidth)) - Math.Max(0, Math.Floor(tempR.X - mySettings.outlineWidth / 2))),
 					(int)(Math.Min(subtitleArea.Height, Math.Ceiling(tempR.Y + tempR.Height + mySettings.outlineWidth)) - Math.Max(0, Math.Floor(tempR.Y - mySettings.outlineWidth / 2))));
 
-				bmp = bmp.Clone(realPos, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+				Bitmap cropped = bmp.Clone(realPos, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+				bmp.Dispose();
+				bmp = cropped;
 
 				// The crop offset is relative to the bitmap, so it is added to the area origin to
 				// keep screen placement.
@@ -146,6 +151,7 @@ namespace SubtitleCreator {
 				bitmapPosition.Height = realPos.Height;
 			}
 
+			path.Dispose();
 			return bmp;
 		}
 	}

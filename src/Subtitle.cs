@@ -281,6 +281,7 @@ namespace SubtitleCreator
 
       regions = g.MeasureCharacterRanges(text, font, rect, format);
       rect = regions[0].GetBounds(g);
+      regions[0].Dispose();
 
       return rect.Right;
     }
@@ -310,8 +311,8 @@ namespace SubtitleCreator
       for (int i = 0; i < line.Length; i++)
       {
         if (line[i] == '<')
-        { // find first '>' and move i there
-          while (line[++i] != '>') ;
+        { // find first '>' and move i there; an unclosed '<' drops the rest of the line
+          while (++i < line.Length && line[i] != '>') ;
         }
         else
         {
@@ -476,7 +477,7 @@ namespace SubtitleCreator
               else
               {
                 // calculate how many lines it will take to represent the width
-                nrOfLines = (int)Math.Min(lines, Math.Ceiling((charWidth * textLength) / mySettings.defaultSubtitleSettings.Width));
+                nrOfLines = (int)Math.Min(lines, Math.Ceiling((charWidth * textLength) / GetSubtitleSettings(false).Width));
               }
               // Text with a space breaks at words; text without one is cut at evenly spaced chars.
               if (orgString.Trim().Contains(" "))
@@ -501,8 +502,8 @@ namespace SubtitleCreator
                   }
                   int co = co1;
                   // Looks forward for a space no farther past the target than the backward one
-                  // lies before it.
-                  for (int j = co1 + 1; j < index + (index - co1) + 1; j++)
+                  // lies before it, and not past the end.
+                  for (int j = co1 + 1; j < Math.Min(orgString.Length, index + (index - co1) + 1); j++)
                   {
                     if (orgString[j] == '<')
                       storedOn = false;
@@ -515,9 +516,11 @@ namespace SubtitleCreator
                     }
                   }
                   // The nearer space wins, and ties go forward; with no forward space co1 still
-                  // equals co.
+                  // equals co. With no space on either side this line is not broken.
                   if (index - co < co1 - index)
                     co1 = co;
+                  if (orgString[co1] != ' ')
+                    continue;
 
                   // Swapping one char keeps the length unchanged, so later targets still map
                   // correctly.
@@ -603,7 +606,9 @@ namespace SubtitleCreator
                           {
                             try
                             {
+                              Font closed = fontCopy;
                               fontCopy = (Font)workingCopy.Clone();
+                              closed.Dispose();
                               workingStyle = storedWorkingStyle;
                               workingCopy.Dispose();
                             }
@@ -650,7 +655,7 @@ namespace SubtitleCreator
                           {
                             userDefinedBreaks = align;
                           } 
-                         else
+                         else if (userDefinedBreaks != align)
                          {
                            userDefinedBreaks = HA_CENTER;
                          }
@@ -659,8 +664,10 @@ namespace SubtitleCreator
                         // The new font drops style, but workingStyle still supplies style to
                         // AddString. A smaller size never raises tallestUsedFont.
                         case 's':
+                          if (workingCopy != null) workingCopy.Dispose();
                           workingCopy = (Font)fontCopy.Clone();
                           storedWorkingStyle = workingStyle;
+                          fontCopy.Dispose();
                           fontCopy = new Font(workingCopy.FontFamily, workingCopy.Size - 2);
                           break;
                         case 'k':
@@ -671,18 +678,24 @@ namespace SubtitleCreator
                           break;
                         case 'l':
                           // large
+                          if (workingCopy != null) workingCopy.Dispose();
                           workingCopy = (Font)fontCopy.Clone();
                           storedWorkingStyle = workingStyle;
+                          fontCopy.Dispose();
                           fontCopy = new Font(workingCopy.FontFamily, workingCopy.Size + 2);
                           // tallestUsedFont sets how much height is reserved per line in the
                           // reference path below.
+                          tallestUsedFont.Dispose();
                           tallestUsedFont = (Font)fontCopy.Clone();
                           break;
                         case 'L':
                           // extra large
+                          if (workingCopy != null) workingCopy.Dispose();
                           workingCopy = (Font)fontCopy.Clone();
                           storedWorkingStyle = workingStyle;
+                          fontCopy.Dispose();
                           fontCopy = new Font(workingCopy.FontFamily, workingCopy.Size + 4);
+                          tallestUsedFont.Dispose();
                           tallestUsedFont = (Font)fontCopy.Clone();
                           break;
                         case 'f': // font information similar to this: <font face='Arial' size='16'>
@@ -693,6 +706,7 @@ namespace SubtitleCreator
                           {
                             break;
                           }
+                          if (workingCopy != null) workingCopy.Dispose();
                           workingCopy = (Font)fontCopy.Clone();
                           storedWorkingStyle = workingStyle;
                           fontCopy.Dispose();
@@ -719,11 +733,15 @@ namespace SubtitleCreator
                             }
                             if (fontCopy.Size > tallestUsedFont.Size)
                             {
+                              tallestUsedFont.Dispose();
                               tallestUsedFont = (Font)fontCopy.Clone();
                             }
                           } 
                           catch 
-                          { }
+                          {
+                            // A tag that can't be read leaves the font as it was.
+                            fontCopy = (Font)workingCopy.Clone();
+                          }
                           break;
                         default:
                           break;
@@ -746,7 +764,7 @@ namespace SubtitleCreator
                   Font widthFont = new Font(fontCopy.FontFamily, fontCopy.Size, (FontStyle)workingStyle);
                   // The advance is measured with the current style, since bold or italic changes
                   // the width.
-                  drawPoint.X += MeasureDisplayStringWidth(g, test[i], widthFont, myStrFormat);
+                  drawPoint.X += MeasureDisplayStringWidth(g, displayText, widthFont, myStrFormat);
                   widthFont.Dispose();
 
                 }
@@ -917,8 +935,8 @@ namespace SubtitleCreator
         {
           try
           {
-            // When ss is null, the catch below stores the shared defaults in ss; from then on
-            // OverridesDefaultSubtitleSettings returns true.
+            // When ss is null, the catch below takes the shared defaults' place without storing
+            // them as this subtitle's own settings.
             ks += ss.X;
             kLeft += ss.X;
             kPlace += ss.Y;
@@ -926,11 +944,11 @@ namespace SubtitleCreator
           }
           catch
           {
-            ss = GetSubtitleSettings(false);
-            ks += ss.X;
-            kLeft += ss.X;
-            kPlace += ss.Y;
-            kRight += ss.Y;
+            SubtitleSettings defaults = GetSubtitleSettings(false);
+            ks += defaults.X;
+            kLeft += defaults.X;
+            kPlace += defaults.Y;
+            kRight += defaults.Y;
           }
         }
         colCon = new ColCon();
@@ -947,6 +965,10 @@ namespace SubtitleCreator
       myStrFormat.Dispose();
       fontCopy.Dispose();
       tallestUsedFont.Dispose();
+      tmp.Dispose();
+      bend.Dispose();
+      if (workingCopy != null) workingCopy.Dispose();
+      transMatrix.Dispose();
 
       return subPath;
     }

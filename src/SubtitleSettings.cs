@@ -20,10 +20,10 @@ namespace SubtitleCreator {
 		private byte[] colorIndex = new byte[5]; // color index for elements (determined by user)
 		private byte[] transparency = new byte[4]; // transparency index for elements (determined by user and forced) (0=transparent, 15=opaque)
 		/// <summary>
-		/// Maps a 4-bit transparency index to an 8-bit alpha. Index 7 gives 128 and 6 gives 96, so
-		/// the steps are not even, and 15 gives 255.
+		/// Maps a 4-bit transparency index to an 8-bit alpha in steps of 16, and 15 to 255, so that
+		/// alpha >> 4 gives the index back.
 		/// </summary>
-		private static int[] transparencyConverter = new int[] {0, 16, 32, 48, 64, 80, 96, 128, 144, 160, 176, 192, 208, 224, 240, 255 };
+		private static int[] transparencyConverter = new int[] {0, 16, 32, 48, 64, 80, 96, 112, 128, 144, 160, 176, 192, 208, 224, 255 };
 
 		// public properties
 		public Color AntiAliasARGBColor {
@@ -368,9 +368,8 @@ namespace SubtitleCreator {
 			Color[] colors = mySettings.Colors;
 			int bestResult = 0;
 			int curDiff;
-			// The start value is below the largest possible distance. If every palette entry is
-			// farther than 100000, index 0 is returned.
-			int minDiff = 100000;
+			// The start value is above the largest possible distance, so the nearest entry is found.
+			int minDiff = int.MaxValue;
 
 			for(int i = 0; i < colors.Length; i++) {
 				Color c = colors[i];

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -36,9 +38,12 @@ namespace SubtitleCreator.Tests
       settings.renderType = type;
       try
       {
-        Subtitle sub = new Subtitle(Ms(0), Ms(1000)) { Text = "First line|<i>Second</i> line" };
+        Subtitle sub = new Subtitle(Ms(0), Ms(1000)) { Text = "<k>First</k> line|<i>Second</i> line" };
         Rectangle area = new Rectangle(), position = new Rectangle();
         Bitmap bmp = sub.Render(RenderStyle.FullWithBackground, ref area, ref position);
+        // A karaoke part leaves the subtitle on the shared settings.
+        Assert.NotNull(sub.colCon);
+        Assert.False(sub.OverridesDefaultSubtitleSettings());
         Assert.Equal(sub.GetSubtitleArea(), area);
         Assert.True(area.Contains(position), position + " lies outside " + area);
 
@@ -77,6 +82,38 @@ namespace SubtitleCreator.Tests
         Assert.True(two.Height > 1.6 * one.Height, one.Height + " vs " + two.Height);
         Assert.True(two.Width <= 500);
       }
+    }
+
+    static GraphicsPath Layout(string text, int lines)
+    {
+      using (Bitmap b = new Bitmap(1, 1))
+      using (Graphics g = Graphics.FromImage(b))
+        return new Subtitle(Ms(0), Ms(1000)) { Text = text }.String2Path(g, new Rectangle(0, 0, 500, 200), lines);
+    }
+
+    [Fact]
+    public void TagsThatCantBeReadAndWordsWithoutSpacesAreLaidOutWithoutAnError()
+    {
+      Assert.Equal("Unclosed ", new Subtitle().RemoveFormatting("Unclosed <b bracket"));
+      bool error = false;
+      UI.With(new Dictionary<string, Action<Form>> { { "MessageBox", f => { error = true; f.Close(); } } }, () =>
+      {
+        // A font tag whose size can't be read leaves the font as it was.
+        Assert.Equal(Layout("Bad size<b></b> and more", 2).GetBounds(), Layout("<f 'DejaVu Sans' 'italic' 'big'>Bad size</f> and more", 2).GetBounds());
+
+        // A long word is broken at the only space beside it, with no letter lost.
+        string word = new string('x', 150);
+        foreach (string text in new[] { word + " ab", "a " + word })
+        {
+          GraphicsPath wrapped = Layout(text, 3), broken = Layout(text.Replace(' ', '|'), 3);
+          Assert.Equal(broken.PointCount, wrapped.PointCount);
+          Assert.Equal(broken.GetBounds(), wrapped.GetBounds());
+        }
+
+        // Two lines aligned alike align the block.
+        Assert.Equal(500, Layout("<a right/>First right|<a right/>Second", 2).GetBounds().Right, 0);
+      });
+      Assert.False(error);
     }
 
     [Fact]
