@@ -55,6 +55,12 @@ namespace SubtitleCreator
         {
             progressBar.Minimum = 0;
             progressBar.Maximum = 100;
+            // A stream that could not be read is reported, and nothing is built from it.
+            if (e.Error != null)
+            {
+                System.Windows.Forms.MessageBox.Show(e.Error.Message);
+                return;
+            }
             
             string tiffOutput = System.IO.Path.ChangeExtension(mySUPs.Filename, "tif");
 
@@ -157,7 +163,7 @@ namespace SubtitleCreator
             }
 
             //determine black:
-            int black = transparent + 1;
+            int black = (transparent + 1) % 4;
             for (i = 0; i < 4; i++)
             {
                 if (i == transparent) continue;
@@ -168,7 +174,8 @@ namespace SubtitleCreator
             }
 
             //determine white:
-            int white = black + 1;
+            int white = (black + 1) % 4;
+            if (white == transparent) white = (white + 1) % 4;
             for (i = 0; i < 4; i++)
             {
                 if (i == transparent || i == black) continue;

@@ -12,7 +12,8 @@ namespace SubtitleCreator {
 	public class OcrForm : Form {
 		private void OpenFileClick(object sender, EventArgs e)
 		{
-			openFileDialog.ShowDialog();
+			if (openFileDialog.ShowDialog() != DialogResult.OK)
+				return;
 			_filename = openFileDialog.FileName;
 			this.DialogResult = DialogResult.OK;
 			this.Close();

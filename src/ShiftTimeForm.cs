@@ -210,6 +210,8 @@ namespace SubtitleCreator
 				else
 				{
 					MessageBox.Show(String.Format(resources.GetString("manMbShiftTimeText2"),mseconds),resources.GetString("manMbShiftTimeTitle2"),MessageBoxButtons.OK,MessageBoxIcon.Warning);
+					// The form stays open, so the offset can be corrected.
+					return;
 				}
 			}
 			else
@@ -344,7 +346,7 @@ namespace SubtitleCreator
 			this.MinimizeBox = false;
 			this.Name = "ShiftTimeForm";
 			this.Enter += new System.EventHandler(this.ShiftTimeFormEnter);
-			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShiftTimeFormMouseDown);
+			this.textBoxTimeOffset.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShiftTimeFormMouseDown);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -678,13 +678,14 @@ namespace SubtitleCreator
 			findText[129] = "&#215;"; 	replaceText[129] = "×";
 			findText[130] = "&#247;"; 	replaceText[130] = "÷";
 			findText[131] = "&#39;"; 	replaceText[131] = "'";
-			findText[132] = "&quot;"; 	replaceText[132] = "'";
+			findText[132] = "&quot;"; 	replaceText[132] = "\"";
 			
 			
 			// Entries are applied in index order, each over the whole string. None of the patterns
-			// contains a regex metacharacter, so each one matches literally.
+			// contains a regex metacharacter, so each one matches literally, and case tells
+			// "&Eacute;" from "&eacute;".
 			for (int e = 1; e < findText.Length; e++){
-				strText = Regex.Replace(strText, findText[e], replaceText[e], RegexOptions.IgnoreCase | RegexOptions.Singleline);
+				strText = Regex.Replace(strText, findText[e], replaceText[e], RegexOptions.Singleline);
 			}
 			return strText;
 		}
@@ -718,11 +719,16 @@ namespace SubtitleCreator
 		
 		/// <summary>
 		/// Runs after both a full run and a cancelled one, so OK also accepts a partial
-		/// translation.
+		/// translation. A run that failed is reported, and OK stays as it was.
 		/// </summary>
 		public void TranslationResult(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
 		{
 			bTranslate.Enabled = true;
+			if (e.Error != null)
+			{
+				MessageBox.Show(this, e.Error.Message);
+				return;
+			}
 			bOK.Enabled = true;
 			bOK.Focus();
 		}
@@ -802,7 +808,7 @@ namespace SubtitleCreator
 				eachSubOut = new Subtitle(eachSubIn.StartTime, eachSubIn.EndTime);
 				eachSubOut.Text = TranslateString(eachSubIn.Text);
 				outputSubtitles.Add(eachSubOut);
-				bw.ReportProgress((int)((float)(i * 100 / (inputSubtitles.Count - 1))));
+				bw.ReportProgress((int)((float)(i * 100 / Math.Max(1, inputSubtitles.Count - 1))));
 			}
 		}
 	}

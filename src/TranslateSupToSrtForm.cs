@@ -139,8 +139,7 @@ namespace SubtitleCreator {
 
 
 		void LbTextBasedSubtitlesSelectedIndexChanged(object sender, System.EventArgs e) {
-			selectedSubtitle = lbTextBasedSubtitles.SelectedIndex;
-			SelectSubtitle(selectedSubtitle);
+			SelectSubtitle(lbTextBasedSubtitles.SelectedIndex);
 		}
 
 
@@ -168,7 +167,7 @@ namespace SubtitleCreator {
 					return;
 				}
 			}
-			MessageBox.Show(this, resources.GetString("manMbFindEmptySubtitleTitle"), resources.GetString("manMbFindEmptySubtitleText"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(this, resources.GetString("manMbFindEmptySubtitleText"), resources.GetString("manMbFindEmptySubtitleTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 
@@ -198,7 +197,7 @@ namespace SubtitleCreator {
 					return;
 				}
 			}
-			MessageBox.Show(this, resources.GetString("manMbFindEmptySubtitleTitle"), resources.GetString("manMbFindEmptySubtitleText"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			MessageBox.Show(this, resources.GetString("manMbFindEmptySubtitleText"), resources.GetString("manMbFindEmptySubtitleTitle"), MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 

@@ -85,9 +85,10 @@ namespace SubtitleCreator.Tests
         UI.Click(f, "buttonDeleteLink");
         UI.Click(f, "buttonSynchronize");
         UI.Click(f, "buttonClose"); } } },
-        () => Run("OpenSyncReference", Srt("reference.srt", 1500, 11500)));
+        () => Run("OpenSyncReference", Srt("reference.srt", 301000, 311000)));
       Assert.True(Settings.Instance.TextBasedSynchronization);
-      Assert.Equal(new[] { 1500, 11500, 21500 }, new[] { subs.GetStartTime(0), subs.GetStartTime(1), subs.GetStartTime(2) });
+      // Five minutes later, farther than milliseconds times ticks fit in an int.
+      Assert.Equal(new[] { 301000, 311000, 321000 }, new[] { subs.GetStartTime(0), subs.GetStartTime(1), subs.GetStartTime(2) });
     }
 
     [Fact]
@@ -112,6 +113,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void TranslatingWritesTheTranslationBesideTheSubtitles()
     {
+      subs[0].Text = "Caf&eacute; &quot;Noir&quot;";
       UI.With(new Dictionary<string, Action<Form>> { { "TranslateForm", f => {
         UI.Get<ComboBox>(f, "comboBoxTranslateOptions").SelectedItem = "English to French";
         UI.Click(f, "bTranslate");
@@ -121,6 +123,8 @@ namespace SubtitleCreator.Tests
         () => UI.Click(form, "googleTranslateToolStripMenuItem"));
       string saved = File.ReadAllText(Path.Combine(folder, "movie_EnglishToFrench.srt"));
       Assert.Contains("[French] Line 2", saved);
+      // Entities in the reply become their own letters.
+      Assert.Contains("[French] Café \"Noir\"", saved);
       Assert.Equal("[French] Line 2", UI.Get<ListView>(form, "listViewEx1").Items[1].SubItems[5].Text);
     }
 
@@ -146,6 +150,26 @@ namespace SubtitleCreator.Tests
         () => Run("TranslateSupToSrt", Sup()));
       Assert.Empty(subs);
       Assert.Empty(UI.Get<ListView>(form, "listViewEx1").Items);
+    }
+
+    [Fact]
+    public void OcrOfAFileThatCantBeReadSaysSoAndACancelledPickKeepsTheDialog()
+    {
+      bool keptOpen = false, reported = false;
+      UI.With(new Dictionary<string, Action<Form>> {
+        { "OcrForm", f => {
+          UI.Click(f, "openFile");
+          keptOpen = f.Visible;
+          ((OcrForm)f).FileName = Path.Combine(folder, "missing.sup");
+          f.DialogResult = DialogResult.OK; } },
+        { "DialogForm", f => f.Close() },
+        { "MessageBox", f => { reported = true; f.Close(); } } },
+        () => {
+          UI.Click(form, "oCRToolStripMenuItem");
+          for (DateTime end = DateTime.Now.AddSeconds(20); !reported && DateTime.Now < end; ) Application.DoEvents();
+        });
+      Assert.True(keptOpen);
+      Assert.True(reported);
     }
 
     [Fact]

@@ -217,9 +217,25 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void ShiftingTimeMovesEverySubtitle()
     {
+      bool keptOpen = false;
+      string typed = null;
       UI.With(new Dictionary<string, Action<Form>> {
-        { "ShiftTimeForm", f => { UI.Get<TextBox>(f, "textBoxTimeOffset").Text = "+00:00:02,500"; UI.Click(f, "bShiftTime"); } } },
+        { "ShiftTimeForm", f => {
+          // An offset that would move the first subtitle before zero is refused, and the form stays to correct it.
+          TextBox offset = UI.Get<TextBox>(f, "textBoxTimeOffset");
+          offset.Text = "-00:00:05,000";
+          UI.Click(f, "bShiftTime");
+          keptOpen = f.Visible;
+          // A click on the separator before the seconds goes on to their first digit, which a 0 then replaces.
+          offset.Text = "+00:00:12,500";
+          Point separator = offset.GetPositionFromCharIndex(6);
+          UI.Raise(offset, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, separator.X + 1, separator.Y + 1, 0));
+          UI.Raise(offset, "OnKeyDown", new KeyEventArgs(Keys.D0));
+          typed = offset.Text;
+          UI.Click(f, "bShiftTime"); } } },
         () => UI.Click(form, "miShiftTime"));
+      Assert.True(keptOpen);
+      Assert.Equal("+00:00:02,500", typed);
       Assert.Equal(new[] { 3500, 12500 }, new[] { subs.GetStartTime(0), subs.GetStartTime(2) });
       Assert.Equal("00:00:03,500", List.Items[0].SubItems[2].Text);
 

@@ -63,17 +63,25 @@ namespace SubtitleCreator.Tests
     /// <summary>Raises KeyPress on a control, as typing the key does.</summary>
     public static void Press(Control c, char key)
     {
-      typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyPressEventArgs(key) });
+      Raise(c, "OnKeyPress", new KeyPressEventArgs(key));
+    }
+
+    /// <summary>Raises a control's event through its On method, as the user's mouse or keyboard does.</summary>
+    public static void Raise(Control c, string method, EventArgs e)
+    {
+      typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
     }
 
     /// <summary>
     /// Runs a job while each form that opens whose type name holds a key is handed, once, to that
-    /// key's answer; a message box without an answer of its own is closed.
+    /// key's answer; a message box without an answer of its own is closed. An answer that throws
+    /// closes its form, and the job's end throws it on.
     /// </summary>
     public static void With(Dictionary<string, Action<Form>> answers, Action job)
     {
       if (!answers.ContainsKey("MessageBox")) answers.Add("MessageBox", f => f.Close());
       HashSet<Form> done = new HashSet<Form>();
+      Exception failed = null;
       Timer timer = new Timer { Interval = 100 };
       timer.Tick += delegate
       {
@@ -84,7 +92,11 @@ namespace SubtitleCreator.Tests
               // Answered after the tick, so that a dialog the answer opens does not hold the timer.
               Form form = f;
               Action<Form> answer = a.Value;
-              form.BeginInvoke((MethodInvoker)delegate { answer(form); });
+              form.BeginInvoke((MethodInvoker)delegate
+              {
+                try { answer(form); }
+                catch (Exception e) { failed = failed ?? e; form.Close(); }
+              });
             }
       };
       timer.Start();
@@ -96,6 +108,7 @@ namespace SubtitleCreator.Tests
       {
         timer.Stop();
       }
+      if (failed != null) throw new InvalidOperationException("An answer failed", failed);
     }
 
     private static IEnumerable<Form> Cast(this FormCollection forms)
