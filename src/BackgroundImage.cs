@@ -25,11 +25,11 @@ namespace SubtitleCreator {
 				// A load failure gives a 768x576 frame showing the error text. That frame counts
 				// as valid 4:3 PAL.
 				bmp = new Bitmap(768, 576);
-				bmp = AddTextToBitmap(ex.Message, true);
+				using (Bitmap blank = bmp) bmp = AddTextToBitmap(ex.Message, true);
 			}
 			catch(FileNotFoundException ex) {
 				bmp = new Bitmap(768, 576);
-				bmp = AddTextToBitmap(ex.Message, true);
+				using (Bitmap blank = bmp) bmp = AddTextToBitmap(ex.Message, true);
 			}
 
 			// Heights other than 576 and 480 keep the default PAL flag and leave isSizeValid
@@ -229,25 +229,25 @@ namespace SubtitleCreator {
 				if(isPal) {
 					if(isWidescreen) {
 						//16x9 pal, scan is 1024x576
-						g.DrawRectangle(new Pen(Color.Red), 35, 28, 954, 520);//(x, y, width, height)
-						g.DrawRectangle(new Pen(Color.Red), 71, 57, 882, 462);//5% out from edges
+						g.DrawRectangle(Pens.Red, 35, 28, 954, 520);//(x, y, width, height)
+						g.DrawRectangle(Pens.Red, 71, 57, 882, 462);//5% out from edges
 					}
 					else {
 						//4x3 pal, scan is 768x576
-						g.DrawRectangle(new Pen(Color.Red), 35, 28, 698, 520);//96% of the way towards the edges
-						g.DrawRectangle(new Pen(Color.Red), 71, 57, 626, 462);//5% out from edges
+						g.DrawRectangle(Pens.Red, 35, 28, 698, 520);//96% of the way towards the edges
+						g.DrawRectangle(Pens.Red, 71, 57, 626, 462);//5% out from edges
 					}
 				}
 				else {
 					if(isWidescreen) {
 						//16x9 ntsc, scan is 854x480 ntscW
-						g.DrawRectangle(new Pen(Color.Red), 35, 23, 784, 434);//96% of the way towards the edges
-						g.DrawRectangle(new Pen(Color.Red), 71, 47, 712, 386);
+						g.DrawRectangle(Pens.Red, 35, 23, 784, 434);//96% of the way towards the edges
+						g.DrawRectangle(Pens.Red, 71, 47, 712, 386);
 					}
 					else {
 						//4x3 ntsc, scan is 640x480 ntsc
-						g.DrawRectangle(new Pen(Color.Red), 35, 23, 570, 434);//96% of the way towards the edges
-						g.DrawRectangle(new Pen(Color.Red), 71, 47, 498, 386);
+						g.DrawRectangle(Pens.Red, 35, 23, 570, 434);//96% of the way towards the edges
+						g.DrawRectangle(Pens.Red, 71, 47, 498, 386);
 					}
 				}
 

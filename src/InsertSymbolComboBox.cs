@@ -81,18 +81,19 @@ namespace SubtitleCreator
 
 				if ((e.State & DrawItemState.Focus) == 0)
 				{
-					e.Graphics.FillRectangle(new SolidBrush(SystemColors.Window), e.Bounds.X, e.Bounds.Y,
+					e.Graphics.FillRectangle(SystemBrushes.Window, e.Bounds.X, e.Bounds.Y,
 						e.Bounds.Width, e.Bounds.Height);
 					e.Graphics.DrawString(
-						ikey, nfont, new SolidBrush(SystemColors.WindowText), e.Bounds.X, e.Bounds.Y);
+						ikey, nfont, SystemBrushes.WindowText, e.Bounds.X, e.Bounds.Y);
 				}
 				else
 				{
-					e.Graphics.FillRectangle(new SolidBrush(SystemColors.Highlight), e.Bounds.X, e.Bounds.Y,
+					e.Graphics.FillRectangle(SystemBrushes.Highlight, e.Bounds.X, e.Bounds.Y,
 						e.Bounds.Width, e.Bounds.Height);
 					e.Graphics.DrawString(
-						ikey, nfont, new SolidBrush(SystemColors.HighlightText), e.Bounds.X, e.Bounds.Y);
+						ikey, nfont, SystemBrushes.HighlightText, e.Bounds.X, e.Bounds.Y);
 				}
+				nfont.Dispose();
 			}
 			base.OnDrawItem(e);
 		}
@@ -101,6 +102,7 @@ namespace SubtitleCreator
 		{
 			// maxwid is the widest text measured so far, and 30 adds room past it.
 			DropDownWidth = maxwid+30;
+			base.OnDropDown(e);
 		}
 
 		protected override void OnMeasureItem(MeasureItemEventArgs e)
@@ -140,6 +142,8 @@ namespace SubtitleCreator
 				cwid = (int)gr.MeasureString(ikey, nfont).Width;
 				if (cwid > maxwid)
 					maxwid = cwid;
+				nfont.Dispose();
+				gr.Dispose();
 			}
 			base.OnMeasureItem(e);
 		}

@@ -163,8 +163,9 @@ namespace SubtitleCreator
 				if (overlap > 0)
 				{
 					mySettings.defaultSubtitleSettings.Y -= overlap+10;
-					// Reruns the vertical handler so its limits and the overriding subtitles
-					// follow; it does not use sender or e, so nulls are accepted.
+					// The box shows the new Y, which the vertical handler reads; rerunning it makes
+					// its limits and the overriding subtitles follow. It does not use sender or e.
+					nupVerticalPos.Value = mySettings.defaultSubtitleSettings.Y;
 					nupVerticalPos_ValueChanged(null, null);
 				}
 				if (Path.GetDirectoryName(mySettings.backgndFile).StartsWith(Path.GetDirectoryName(Application.ExecutablePath)))
@@ -441,7 +442,8 @@ namespace SubtitleCreator
 			// Index is -1 when the box has no item to draw.
 			if (e.Index < 0) return;
 			Graphics g = e.Graphics;
-			Bitmap TempBmp = new Bitmap(14, 14, this.CreateGraphics());
+			Graphics formGraphics = this.CreateGraphics();
+			Bitmap TempBmp = new Bitmap(14, 14, formGraphics);
 			Graphics v = Graphics.FromImage(TempBmp);
 			v.Clear(colors[e.Index]);
 
@@ -499,6 +501,10 @@ namespace SubtitleCreator
 				}
 				g.DrawString(e.Index.ToString("00"), e.Font, b, pointText);
 			}
+			b.Dispose();
+			v.Dispose();
+			TempBmp.Dispose();
+			formGraphics.Dispose();
 		}
 		
 		private void PreviewPictureBoxMouseMove(object sender, System.Windows.Forms.MouseEventArgs e)

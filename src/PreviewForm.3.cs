@@ -278,8 +278,10 @@ namespace SubtitleCreator
 						}
 						if (errorCode == -2)
 						{
-							DsError.ThrowExceptionForHR(hr);
+							throw new Exception(resources.GetString("manPreferreddecodernotinstalled"));
 						}
+						// A decoder was added, so a later failure is reported as itself.
+						errorCode = 0;
 
 
 					}
@@ -854,8 +856,11 @@ namespace SubtitleCreator
 			uint newimgWidth = (uint)ImageBounds.Width + neededBytes; //recalculate width of new img
 			uint newwidth = (newimgWidth + 7u) & ~7u; //round the width up to a multiple of 8
 
-			using (Bitmap copyOfimg = new Bitmap(img, (int)newwidth, img.Height))
+			using (Bitmap copyOfimg = new Bitmap((int)newwidth, img.Height, PixelFormat.Format32bppArgb))
 			{
+				// The picture keeps its size and is padded on the left up to the multiple of 8.
+				using (Graphics pad = Graphics.FromImage(copyOfimg))
+					pad.DrawImage(img, (int)neededBytes, 0, img.Width, img.Height);
 				uint* imagedata = null;
 
 				int numpixels = copyOfimg.Width * copyOfimg.Height;
@@ -881,12 +886,14 @@ namespace SubtitleCreator
 						{
 							imagedata[n] = rasterdata[n];
 						}
+						copyOfimg.UnlockBits(bitmapData);
 
 
 						mySCSubtitleFilter.SetSubtitleInfo((int)xtemp, y, (int)newwidth, ImageBounds.Height, (IntPtr)imagedata);
 					}
 				}
 			}
+			img.Dispose();
 
 			int SubtitleTextLength = curSub.Text.Length;
 			if (SubtitleTextLength > 0)

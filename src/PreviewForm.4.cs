@@ -182,7 +182,7 @@ namespace SubtitleCreator
 
         private void listViewEx1_ItemCheck(object sender, ItemCheckEventArgs e)
         {
-            if (!IsInitialized)
+            if (IsInitialized)
                 SubtitleTextHasChanged = true;
             // CurrentValue is the state before the click, so the subtitle is included when it was
             // unchecked and excluded when it was checked.

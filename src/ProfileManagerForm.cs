@@ -71,8 +71,10 @@ namespace SubtitleCreator
 				cbCurrentPosition.Items.Add(i);
 			}
 			
-			// Each BNextClick moves one position forward, so this reaches the profile Settings
+			// Each BNextClick saves the fields into the profile it leaves and moves one position
+			// forward, so the fields first show profile 1 and this reaches the profile Settings
 			// last selected.
+			UpdateForm();
 			for (int i=1; i < Settings.Instance.selectedProfile; i++) {
 				BNextClick(null, null);
 			}
@@ -180,6 +182,7 @@ namespace SubtitleCreator
 					fontDialog.Font = new Font(curProfile.FontName, curProfile.FontSize, FontStyle.Bold);
 					break;
 			}
+			Font shown = fontDialog.Font;
 			if (fontDialog.ShowDialog() == DialogResult.OK) {
 				curProfile.FontName = fontDialog.Font.Name;
 				// The cast truncates fractional sizes: 10.5 is stored as 10.
@@ -187,6 +190,8 @@ namespace SubtitleCreator
 				curProfile.FontStyle = fontDialog.Font.Style.ToString();
 				tbFontName.Text = curProfile.FontName + ", " + curProfile.FontSize + ", " + curProfile.FontStyle;
 			}
+			shown.Dispose();
+			fontDialog.Dispose();
 		}
 
 		private void BNewProfileClick(object sender, EventArgs e)

@@ -11,8 +11,8 @@ namespace SubtitleCreator
             Settings setting = Settings.Instance;
             DVDinfo info = DVDinfo.Instance;
 
-            // Unchecking rb100 raises rbScale_CheckedChanged with nothing checked, which stores
-            // 1.0f before the DAR check below.
+            // Unchecking the buttons raises rbScale_CheckedChanged, which stores nothing for a
+            // button being unchecked, so the scale chosen before stays.
             this.rb100.Checked = false;
             this.rb133.Checked = false;
             this.rb166.Checked = false;
@@ -78,8 +78,10 @@ namespace SubtitleCreator
             RadioButton inputRadioButton = (RadioButton)sender;
             Settings setting = Settings.Instance;
 
-            // This runs for both the button being unchecked and the one being checked, so it reads
-            // the group's state rather than the sender. That way both calls store the same value.
+            // This runs for both the button being unchecked and the one being checked; only the
+            // one being checked stores its scale, read from the group's state.
+            if (!inputRadioButton.Checked)
+                return;
             if (rb185.Checked == true)
                 setting.bckgndPicScale = 0.5405405f;
             else if (rb133.Checked == true)

@@ -41,31 +41,32 @@ namespace SubtitleCreator
 			if (lastFrame < 0)
 				return;
 			DateTime vend;
-			// Each of the first five rates whose run time passes the DVD time lowers this by one;
-			// 30 fps is never counted. The switch then checks the radio button of that index.
-			int hitcount = 5;
+			// Each of the first five rates whose run time passes the DVD time raises this by one;
+			// 30 fps is never counted. The switch then checks the radio button of that index, the
+			// first rate at which the subtitles end within the DVD time.
+			int hitcount = 0;
 			vend = new DateTime(0);
 			// Frames times 1000 over the rate in thousandths gives seconds, e.g. 143856 frames at
 			// 23976 give 6000 s, shown as 01:40:00. HH wraps after 23 hours.
 			lTime23976.Text = (vend = vend.AddSeconds(lastFrame * 1000 / 23976f)).ToString(@"HH\:mm\:ss");
 			if (dvdend.Ticks - vend.Ticks < 0)
-				hitcount--;
+				hitcount++;
 			vend = new DateTime(0);
 			lTime23978.Text = (vend = vend.AddSeconds(lastFrame * 1000 / 23978f)).ToString(@"HH\:mm\:ss");
 			if (dvdend.Ticks - vend.Ticks < 0)
-				hitcount--;
+				hitcount++;
 			vend = new DateTime(0);
 			lTime24.Text = (vend = vend.AddSeconds(lastFrame * 1000 / 24000f)).ToString(@"HH\:mm\:ss");
 			if (dvdend.Ticks - vend.Ticks < 0)
-				hitcount--;
+				hitcount++;
 			vend = new DateTime(0);
 			lTime25.Text = (vend = vend.AddSeconds(lastFrame * 1000 / 25000f)).ToString(@"HH\:mm\:ss");
 			if (dvdend.Ticks - vend.Ticks < 0)
-				hitcount--;
+				hitcount++;
 			vend = new DateTime(0);
 			lTime2997.Text = (vend = vend.AddSeconds(lastFrame * 1000 / 29970f)).ToString(@"HH\:mm\:ss");
 			if (dvdend.Ticks - vend.Ticks < 0)
-				hitcount--;
+				hitcount++;
 			vend = new DateTime(0);
 			lTime30.Text = vend.AddSeconds(lastFrame * 1000 / 30000f).ToString(@"HH\:mm\:ss");
 			if (dvdend.Ticks - 0 == 0)

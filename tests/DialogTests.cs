@@ -108,6 +108,15 @@ namespace SubtitleCreator.Tests
         UI.Click(f, "bCancel"); } } },
         () => UI.Click(form, "miManageProfiles"));
       Assert.DoesNotContain(Settings.Instance.Profiles.ToArray(), p => ((Profile)p).Name == "Renamed");
+
+      // Opened on a later profile, the manager leaves the first as it was.
+      string first = ((Profile)Settings.Instance.Profiles[1]).Name;
+      int selected = Settings.Instance.selectedProfile;
+      Settings.Instance.selectedProfile = 2;
+      UI.With(new Dictionary<string, Action<Form>> { { "ProfileManagerForm", f => UI.Click(f, "bOK") } },
+        () => UI.Click(form, "miManageProfiles"));
+      Settings.Instance.selectedProfile = selected;
+      Assert.Equal(first, ((Profile)Settings.Instance.Profiles[1]).Name);
     }
 
     [Fact]

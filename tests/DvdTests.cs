@@ -144,6 +144,18 @@ namespace SubtitleCreator.Tests
         () => typeof(PreviewForm).GetMethod("ReadIfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Path.Combine(folder, "VIDEO_TS.IFO") }));
       Assert.Equal(Path.Combine(folder, "VTS_02_0.IFO"), Settings.Instance.InputIFOFile);
       Assert.Equal(new TimeSpan(1, 30, 0), new TimeSpan(DVDinfo.Instance.MoviePlaybackTime.Ticks));
+
+      // A MicroDVD file without a rate is offered the first rate at which it ends within the
+      // movie: 132000 frames last 1:28:00 at 25 a second, and longer than 1:30:00 at 24.
+      string sub = Path.Combine(folder, "movie.sub");
+      File.WriteAllText(sub, "{25}{75}First\n{131950}{132000}Last\n");
+      string offered = null;
+      UI.With(new Dictionary<string, Action<Form>> { { "dialogSubtitleFrameRate", f => {
+        for (int i = 0; i < 6; i++)
+          if (UI.Get<RadioButton>(f, "radioButton" + i).Checked) offered = "radioButton" + i;
+        UI.Click(f, "ContinueButton"); } } },
+        () => form.OpenSubtitleFile(sub));
+      Assert.Equal("radioButton3", offered);
     }
   }
 }

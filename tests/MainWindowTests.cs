@@ -99,9 +99,15 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void ANewFileAfterALineWasUntickedHoldsOneLine()
     {
+      Assert.False(UI.Get<bool>(form, "SubtitleTextHasChanged"));
       List.Items[1].Checked = false;
       Assert.False(subs[1].Include);
-      UI.Click(form, "miCreateNewSubtitleFile");
+      // Unticking is a change, which a new file offers to save first.
+      Assert.True(UI.Get<bool>(form, "SubtitleTextHasChanged"));
+      bool asked = false;
+      UI.With(new Dictionary<string, Action<Form>> { { "MessageBox", f => { asked = true; f.DialogResult = DialogResult.No; } } },
+        () => UI.Click(form, "miCreateNewSubtitleFile"));
+      Assert.True(asked);
       Assert.Single(subs);
       Assert.Single(List.Items);
     }
