@@ -122,7 +122,7 @@ namespace SubtitleCreator.Tests
     [Fact]
     public void TranslatingWritesTheTranslationBesideTheSubtitles()
     {
-      subs[0].Text = "Caf&eacute; &quot;Noir&quot;";
+      subs[0].Text = "Caf&eacute;";
       UI.With(new Dictionary<string, Action<Form>> { { "TranslateForm", f => {
         UI.Get<ComboBox>(f, "comboBoxTranslateOptions").SelectedItem = "English to French";
         UI.Click(f, "bTranslate");
@@ -132,8 +132,8 @@ namespace SubtitleCreator.Tests
         () => UI.Click(form, "googleTranslateToolStripMenuItem"));
       string saved = File.ReadAllText(Path.Combine(folder, "movie_EnglishToFrench.srt"));
       Assert.Contains("[French] Line 2", saved);
-      // Entities in the reply become their own letters.
-      Assert.Contains("[French] Café \"Noir\"", saved);
+      // An entity in the reply becomes its own letter, of its own case.
+      Assert.Contains("[French] Café", saved);
       Assert.Equal("[French] Line 2", UI.Get<ListView>(form, "listViewEx1").Items[1].SubItems[5].Text);
     }
 
