@@ -127,7 +127,7 @@ namespace SubtitleCreator.Tests
         UI.Get<ComboBox>(f, "comboBoxTranslateOptions").SelectedItem = "English to French";
         UI.Click(f, "bTranslate");
         Button ok = UI.Get<Button>(f, "bOK");
-        for (DateTime end = DateTime.Now.AddSeconds(20); !ok.Enabled && DateTime.Now < end; ) Application.DoEvents();
+        UI.Until(() => ok.Enabled);
         UI.Click(f, "bOK"); } } },
         () => UI.Click(form, "googleTranslateToolStripMenuItem"));
       string saved = File.ReadAllText(Path.Combine(folder, "movie_EnglishToFrench.srt"));
@@ -175,7 +175,7 @@ namespace SubtitleCreator.Tests
         { "MessageBox", f => { reported = true; f.Close(); } } },
         () => {
           UI.Click(form, "oCRToolStripMenuItem");
-          for (DateTime end = DateTime.Now.AddSeconds(20); !reported && DateTime.Now < end; ) Application.DoEvents();
+          UI.Until(() => reported);
         });
       Assert.True(keptOpen);
       Assert.True(reported);

@@ -63,13 +63,6 @@ namespace SubtitleCreator.Tests
       return ifo;
     }
 
-    /// <summary>Handles the window's messages until the condition holds, for at most ten seconds.</summary>
-    private static bool Until(Func<bool> condition)
-    {
-      for (DateTime end = DateTime.Now.AddSeconds(10); !condition() && DateTime.Now < end; ) Application.DoEvents();
-      return condition();
-    }
-
     private void Play()
     {
       Settings.Instance.myDVDfile = Settings.Instance.InputIFOFile = Path.Combine(folder, "VTS_02_0.IFO");
@@ -80,12 +73,12 @@ namespace SubtitleCreator.Tests
     public void PlayingMovesTheTitleAndChaptersAndTheSyncPanelTakesThePausedPosition()
     {
       Play();
-      Assert.True(Until(() => form.Text.StartsWith("Title 2, chapter 1, 00:00:0") && form.Text.EndsWith(" First")), form.Text);
+      Assert.True(UI.Until(() => form.Text.StartsWith("Title 2, chapter 1, 00:00:0") && form.Text.EndsWith(" First")), form.Text);
       UI.Click(form, "bNextChapt");
-      Assert.True(Until(() => form.Text.StartsWith("Title 2, chapter 2, 00:00:3")), form.Text);
+      Assert.True(UI.Until(() => form.Text.StartsWith("Title 2, chapter 2, 00:00:3")), form.Text);
       UI.Click(form, "pPbackPause");
       TimeSpan paused = ((DVDNavigator)UI.Get<IDvdControl2>(form, "dvdCtrl")).Time;
-      Assert.True(Until(() => UI.Get<DvdHMSFTimeCode>(form, "currnTime").bSeconds == paused.Seconds));
+      Assert.True(UI.Until(() => UI.Get<DvdHMSFTimeCode>(form, "currnTime").bSeconds == paused.Seconds));
       UI.Click(form, "bSyncDVD");
       UI.Get<ListView>(form, "listViewEx1").Items[1].Selected = true;
       UI.Click(form, "bSetSubtitle");

@@ -160,7 +160,7 @@ namespace SubtitleCreator.Tests
       string sup = Path.ChangeExtension(file, "sup");
       SUP.Instance.WriteSUP(subs, sup, null);
       form.OpenSubtitleFile(sup);
-      for (DateTime end = DateTime.Now.AddSeconds(10); (subs.Count == 0 || subs[0].Text != "<p/>") && DateTime.Now < end; ) Application.DoEvents();
+      UI.Until(() => subs.Count > 0 && subs[0].Text == "<p/>");
       Bitmap[] read = { subs[0].Bmp, subs[2].Bmp };
       foreach (string copy in new[] { file + ".copy.sup", file + ".copy.idx" })
       {

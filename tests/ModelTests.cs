@@ -68,27 +68,21 @@ namespace SubtitleCreator.Tests
       }
     }
 
-    [Fact]
-    public void ALongLineIsWrappedOntoTwoLines()
-    {
-      Subtitle shortSub = new Subtitle(Ms(0), Ms(1000)) { Text = "Short" };
-      Subtitle longSub = new Subtitle(Ms(0), Ms(1000)) { Text = "This line of text is far too long to fit the width of one subtitle line" };
-      using (Bitmap b = new Bitmap(1, 1))
-      using (Graphics g = Graphics.FromImage(b))
-      {
-        Rectangle window = new Rectangle(0, 0, 500, 200);
-        RectangleF one = shortSub.String2Path(g, window, 2).GetBounds();
-        RectangleF two = longSub.String2Path(g, window, 2).GetBounds();
-        Assert.True(two.Height > 1.6 * one.Height, one.Height + " vs " + two.Height);
-        Assert.True(two.Width <= 500);
-      }
-    }
-
+    /// <summary>Lays a subtitle out in a 500 x 200 window, as the renderers do.</summary>
     static GraphicsPath Layout(string text, int lines)
     {
       using (Bitmap b = new Bitmap(1, 1))
       using (Graphics g = Graphics.FromImage(b))
         return new Subtitle(Ms(0), Ms(1000)) { Text = text }.String2Path(g, new Rectangle(0, 0, 500, 200), lines);
+    }
+
+    [Fact]
+    public void ALongLineIsWrappedOntoTwoLines()
+    {
+      RectangleF one = Layout("Short", 2).GetBounds();
+      RectangleF two = Layout("This line of text is far too long to fit the width of one subtitle line", 2).GetBounds();
+      Assert.True(two.Height > 1.6 * one.Height, one.Height + " vs " + two.Height);
+      Assert.True(two.Width <= 500);
     }
 
     [Fact]

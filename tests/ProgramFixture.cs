@@ -60,6 +60,13 @@ namespace SubtitleCreator.Tests
         wndProc.Invoke(c, new object[] { Message.Create(c.Handle, message, (IntPtr)(int)key, IntPtr.Zero) });
     }
 
+    /// <summary>Handles the window's messages until the condition holds, for at most 20 seconds.</summary>
+    public static bool Until(Func<bool> condition)
+    {
+      for (DateTime end = DateTime.Now.AddSeconds(20); !condition() && DateTime.Now < end; ) Application.DoEvents();
+      return condition();
+    }
+
     /// <summary>Raises KeyPress on a control, as typing the key does.</summary>
     public static void Press(Control c, char key)
     {
