@@ -127,7 +127,7 @@ namespace SubtitleCreator
 				    // Get the Dvd Graph Builder interface
 				    dvdGraph = new DvdGraphBuilder() as IDvdGraphBuilder;
 
-				    IGraphBuilder dvdFilterGraph = new FilterGraph() as IGraphBuilder;
+				    IGraphBuilder dvdFilterGraph;
 
 				    hr = dvdGraph.GetFiltergraph(out dvdFilterGraph);
 				    DsError.ThrowExceptionForHR(hr);
@@ -157,7 +157,7 @@ namespace SubtitleCreator
 				    DsError.ThrowExceptionForHR(hr);
 
 				    // Register the graph in the running object table
-				    rot = new DsROTEntry((IFilterGraph)graphBuilder);
+				    rot = new DsROTEntry(graphBuilder);
 				    // Query for some interfaces
 				    mediaCtrl = (IMediaControl)graphBuilder;
 				    mediaEvt = (IMediaEventEx)graphBuilder;
@@ -206,7 +206,7 @@ namespace SubtitleCreator
                     hr = m_graphBuilder.AddFilter(idvdnav, "DVD Navigator");
 	                DsError.ThrowExceptionForHR(hr);
 
-	                rot = new DsROTEntry((IFilterGraph)m_graphBuilder);
+	                rot = new DsROTEntry(m_graphBuilder);
 
                     ivmr9 = (IBaseFilter)new VideoMixingRenderer9();
 	
@@ -230,7 +230,7 @@ namespace SubtitleCreator
 						errorCode = 0;
 						try
 						{
-							ivideodecoder = new IpreferredDVDNavigator1() as IBaseFilter;
+							ivideodecoder = new PreferredDVDDecoder1() as IBaseFilter;
 						}
 						catch
 						{
@@ -240,7 +240,7 @@ namespace SubtitleCreator
 						{
 							try
 							{
-								ivideodecoder = new IpreferredDVDNavigator2() as IBaseFilter;
+								ivideodecoder = new PreferredDVDDecoder2() as IBaseFilter;
 							}
 							catch
 							{
@@ -347,15 +347,11 @@ namespace SubtitleCreator
 			{
 				if (errorCode == -1 || errorCode == -2)
 				{
-					StringBuilder myString = new StringBuilder(600);
-					myString.AppendFormat(resources.GetString("manPreferreddecodernotinstalled"));
-					MessageBox.Show(this, myString.ToString(), resources.GetString("manPreferreddecodernotinstalledTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					MessageBox.Show(this, resources.GetString("manPreferreddecodernotinstalled"), resources.GetString("manPreferreddecodernotinstalledTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				}
 				if (errorCode == -3)
 				{
-					StringBuilder myString = new StringBuilder(600);
-					myString.AppendFormat(resources.GetString("manSCSfilternotinstalled"));
-					MessageBox.Show(this, myString.ToString(), resources.GetString("manSCSfilternotinstalledTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+					MessageBox.Show(this, resources.GetString("manSCSfilternotinstalled"), resources.GetString("manSCSfilternotinstalledTitle"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				}
 				if (errorCode != -1 && errorCode != -2 && errorCode != -3)
 				{
@@ -724,7 +720,7 @@ namespace SubtitleCreator
 			System.DateTime dtSubTime = new System.DateTime(1, 1, 1, currnTime.bHours, currnTime.bMinutes, currnTime.bSeconds, iSubMilli);
 
 			if (mySettings.EnableSubtitleOverlay)
-					dtSubTime = dtSubTime.AddMilliseconds((double)DelayInMsec);
+					dtSubTime = dtSubTime.AddMilliseconds(DelayInMsec);
 
 			int thisSubIndex = mySubs.GetDisplayedSubtitle(dtSubTime);
 			int endSubTime, i;
@@ -790,7 +786,7 @@ namespace SubtitleCreator
 			{
 				foreach (ListViewItem thisitem in listViewEx1.Items)
 				{
-					i = int.Parse(thisitem.SubItems[1].Text) - 1;
+					i = int.Parse(thisitem.SubItems[(int)ListViewColumns.LineNumber].Text) - 1;
 					if (i == thisSubIndex)
 					{
 						thisitem.Selected = true;
@@ -816,8 +812,7 @@ namespace SubtitleCreator
 			uint videoSizeX;
 			uint videoSizeY;
 
-			uint* p = null;
-			p = (uint*)(IntPtr)mySCSubtitleFilter.GetVideoProps();
+			uint* p = (uint*)mySCSubtitleFilter.GetVideoProps();
 
 			uint* nwidth = p++;
 			uint* nheight = p++;
@@ -861,10 +856,8 @@ namespace SubtitleCreator
 				// The picture keeps its size and is padded on the left up to the multiple of 8.
 				using (Graphics pad = Graphics.FromImage(copyOfimg))
 					pad.DrawImage(img, (int)neededBytes, 0, img.Width, img.Height);
-				uint* imagedata = null;
-
 				int numpixels = copyOfimg.Width * copyOfimg.Height;
-				imagedata = (uint*)(IntPtr)mySCSubtitleFilter.SCmalloc(numpixels << 2);
+				uint* imagedata = (uint*)mySCSubtitleFilter.SCmalloc(numpixels << 2);
 
 				copyOfimg.GetPixel(0, 0);
 
@@ -876,11 +869,7 @@ namespace SubtitleCreator
 						BitmapData bitmapData = copyOfimg.LockBits(iimagedatasize, ImageLockMode.ReadOnly, copyOfimg.PixelFormat);
 						IntPtr ptrrasterdata = bitmapData.Scan0;
 
-						uint* rasterdata;
-						unsafe
-						{
-							rasterdata = (uint*)ptrrasterdata;
-						}
+						uint* rasterdata = (uint*)ptrrasterdata;
 
 						for (int n = 0; n < numpixels; n++) //note: this code doesn't take a look at padding!!!
 						{
@@ -898,7 +887,7 @@ namespace SubtitleCreator
 			int SubtitleTextLength = curSub.Text.Length;
 			if (SubtitleTextLength > 0)
 			{
-				DelayInMsecPerCharacter = (float)overlayTimer.GetElapsedTime() * 1000.0f / (float)SubtitleTextLength;
+				DelayInMsecPerCharacter = (float)overlayTimer.GetElapsedTime() * 1000.0f / SubtitleTextLength;
 			}
 		}
 
@@ -993,7 +982,7 @@ namespace SubtitleCreator
 
 			bFind.Enabled = !(playState == PlayState.Playing);
 
-			if (timer.Enabled == true)
+			if (timer.Enabled)
 			{
 				timer.Start(); //enables/disables DVD<>SubtitleText tracker
 			}

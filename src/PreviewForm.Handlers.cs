@@ -302,7 +302,7 @@ namespace SubtitleCreator
     private void ShowSubtitle(int i)
     {
       foreach (ListViewItem item in listViewEx1.Items)
-        if (int.Parse(item.SubItems[1].Text) - 1 == i) ShowSelectedSubtitle(item.Index);
+        if (int.Parse(item.SubItems[(int)ListViewColumns.LineNumber].Text) - 1 == i) ShowSelectedSubtitle(item.Index);
     }
 
     /// <summary>
@@ -675,7 +675,7 @@ namespace SubtitleCreator
     {
       foreach (ListViewItem item in listViewEx1.Items)
       {
-        Subtitle sub = mySubs[int.Parse(item.SubItems[1].Text) - 1];
+        Subtitle sub = mySubs[int.Parse(item.SubItems[(int)ListViewColumns.LineNumber].Text) - 1];
         if (sub.RemoveFormatting(sub.Text).Trim().Length == 0) item.Checked = false;
       }
     }
@@ -980,7 +980,7 @@ namespace SubtitleCreator
       foreach (ListViewItem item in listViewEx1.Items)
       {
         if (item.BackColor.B != 255 || item.BackColor.G == 255) continue;
-        Subtitle sub = mySubs[int.Parse(item.SubItems[1].Text) - 1];
+        Subtitle sub = mySubs[int.Parse(item.SubItems[(int)ListViewColumns.LineNumber].Text) - 1];
         sub.Text = BalanceLines(sub.Text, sub.GetSubtitleLines());
       }
       SubtitleTextHasChanged = true;
@@ -1370,7 +1370,7 @@ namespace SubtitleCreator
       if (e.KeyChar == (char)Keys.Enter && HasSelection())
         SetSubtitleText(textBoxSubtitle.Text);
       else if (e.KeyChar == (char)Keys.Escape && HasSelection())
-        SetSubtitleText(listViewEx1.Items[Selected].SubItems[5].Text);
+        SetSubtitleText(listViewEx1.Items[Selected].SubItems[(int)ListViewColumns.Text].Text);
     }
 
     private void timerTick(object sender, EventArgs e)

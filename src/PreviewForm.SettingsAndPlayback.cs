@@ -39,7 +39,7 @@ namespace SubtitleCreator
 			ListViewItem item = listViewEx1.Items[Selected];
 			// Column 4 holds the serialized settings; PreviewForm_Load sets its width to 0 so it
 			// stays hidden.
-			item.SubItems[4].Text = ss.ToString(false);
+			item.SubItems[(int)ListViewColumns.Override].Text = ss.ToString(false);
 			if (mySettings.CheckSubtitleLength || mySettings.CheckSubDuration) CheckSub(Selected);
 			item.Checked = item.Selected = true;
 			// No repaint while IsDrag is set.
@@ -193,8 +193,7 @@ namespace SubtitleCreator
 			myDialog.CheckFileExists = true ;
 			myDialog.CheckPathExists = true;
 			myDialog.Title = resources.GetString("manOfdBackgroundPictureTitle");
-			DialogResult d = myDialog.ShowDialog();
-			if (d == DialogResult.OK)
+			if (myDialog.ShowDialog() == DialogResult.OK)
 			{
 				mySettings.backgndFile = myDialog.FileName;
 				myBackground = new BackgroundImage(mySettings.backgndFile,mySettings.FrameMarkers);
@@ -210,11 +209,11 @@ namespace SubtitleCreator
 			mySettings.outlineWidth = ps.Outline;
 			mySettings.drawFont.Dispose();
 			if (ps.FontStyle.Equals("Bold"))
-				mySettings.drawFont = new Font(ps.FontName, (float)ps.FontSize, FontStyle.Bold);
+				mySettings.drawFont = new Font(ps.FontName, ps.FontSize, FontStyle.Bold);
 			else if (ps.FontStyle.Equals("Italic"))
-				mySettings.drawFont = new Font(ps.FontName, (float)ps.FontSize, FontStyle.Italic);
+				mySettings.drawFont = new Font(ps.FontName, ps.FontSize, FontStyle.Italic);
 			else
-				mySettings.drawFont = new Font(ps.FontName, (float)ps.FontSize, FontStyle.Regular);
+				mySettings.drawFont = new Font(ps.FontName, ps.FontSize, FontStyle.Regular);
 			mySettings.lineHeight = ps.LineHeight;
 			mySettings.defaultSubtitleSettings.Lines = ps.maxLinesPerSubtitle;
 			mySettings.defaultSubtitleSettings.X = ps.DistanceToLeftBorder;
@@ -250,11 +249,10 @@ namespace SubtitleCreator
 			nupVerticalPos.Value = Math.Min(nupVerticalPos.Maximum,mySettings.defaultSubtitleSettings.Y);
 			nupWidth.Maximum = myDVDInfo.VideoSizeX;
 			nupWidth.Value = mySettings.defaultSubtitleSettings.Width;
-			// The stretch and line-height values pass through float before decimal, so they carry
-			// float precision.
-			nupHorizontalScale.Value = (decimal)(float)ps.StretchInX;
-			nupVerticalScale.Value = (decimal)(float)ps.StretchInY;
-			nupLineHeight.Value = (decimal)(float)ps.LineHeight;
+			// The stretch and line-height values are floats, so they carry float precision.
+			nupHorizontalScale.Value = (decimal)ps.StretchInX;
+			nupVerticalScale.Value = (decimal)ps.StretchInY;
+			nupLineHeight.Value = (decimal)ps.LineHeight;
 			nupSetLines.Value = ps.maxLinesPerSubtitle;
 			IsInitialized = true;
 			Invalidate();
@@ -302,7 +300,7 @@ namespace SubtitleCreator
 			SubtitleTextHasChanged = true;
 			Subtitle S = mySubs.GetSubtitle(Selected);
 			// Text is read from column 5 of the list so the edited cell is the source.
-			S.Text = listViewEx1.Items[this.Selected].SubItems[5].Text;
+			S.Text = listViewEx1.Items[this.Selected].SubItems[(int)ListViewColumns.Text].Text;
 			// Old alignment tags, in both one-space and two-space spellings, are removed only when
 			// the text starts with "<a ".
 			if (S.Text.StartsWith("<a "))
@@ -332,7 +330,7 @@ namespace SubtitleCreator
 
 			}
 			mySubs.SetSubtitle(SelectedSub, S);
-			listViewEx1.Items[Selected].SubItems[5].Text = S.Text;
+			listViewEx1.Items[Selected].SubItems[(int)ListViewColumns.Text].Text = S.Text;
 			listViewEx1.Items[Selected].Selected = true;
 			listViewEx1.Select();
 			this.Invalidate();
@@ -345,7 +343,7 @@ namespace SubtitleCreator
 			SubtitleTextHasChanged = true;
 			ToolStripButton b = (ToolStripButton)sender;
 			Subtitle S = mySubs[Selected];
-			S.Text = listViewEx1.Items[this.Selected].SubItems[5].Text;
+			S.Text = listViewEx1.Items[this.Selected].SubItems[(int)ListViewColumns.Text].Text;
 			if (b.Name.Equals("bBold"))
 			{ 
 				// Toggle: if the tag occurs anywhere, every opening and closing tag of that kind
@@ -385,7 +383,7 @@ namespace SubtitleCreator
 				}
 			}
 			mySubs.SetSubtitle(SelectedSub, S);
-			listViewEx1.Items[Selected].SubItems[5].Text = S.Text;
+			listViewEx1.Items[Selected].SubItems[(int)ListViewColumns.Text].Text = S.Text;
 			listViewEx1.Items[Selected].Selected = true;
 			listViewEx1.Select();
 			this.Invalidate();
@@ -443,12 +441,12 @@ namespace SubtitleCreator
 			if (e.Index < 0) return;
 			Graphics g = e.Graphics;
 			Graphics formGraphics = this.CreateGraphics();
-			Bitmap TempBmp = new Bitmap(14, 14, formGraphics);
+			Bitmap TempBmp = new Bitmap(colorBoxWidth, colorBoxHeight, formGraphics);
 			Graphics v = Graphics.FromImage(TempBmp);
 			v.Clear(colors[e.Index]);
 
 			// Explicit specification of source/destination to avoid unnecessary stretching
-			Rectangle src = new Rectangle(0, 0, 14, 14);
+			Rectangle src = new Rectangle(0, 0, colorBoxWidth, colorBoxHeight);
 			Rectangle dest = e.Bounds;
 			dest.Y = dest.Y + 1;
 			dest.Height = src.Height;
@@ -517,21 +515,15 @@ namespace SubtitleCreator
 			// client position is passed unchanged.
 			if ((dvdCtrl != null) && (menuMode == PreviewForm.MenuMode.Buttons))
 			{
-				Point p = new Point();
-				p.X = e.X;
-				p.Y = e.Y;
-				dvdCtrl.SelectAtPosition(p);
+				dvdCtrl.SelectAtPosition(e.Location);
 			}
 		}
 
 		private void PreviewForm_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			if ((dvdCtrl == null) || (menuMode != PreviewForm.MenuMode.Buttons)) return;
-			Point p = new Point();
-			p.X = e.X;
-			p.Y = e.Y;
 			// A click activates the DVD menu button under the pointer.
-			dvdCtrl.ActivateAtPosition(p);
+			dvdCtrl.ActivateAtPosition(e.Location);
 		}
 		
 		private void VerticalAlignmentMenuItemClick(object sender, System.EventArgs e)
@@ -604,10 +596,10 @@ namespace SubtitleCreator
 
 			this.listViewEx1.DoubleClickActivation = true;
 			// Set sub item 4 not visible
-			listViewEx1.Columns[4].Width = 0;
+			listViewEx1.Columns[(int)ListViewColumns.Override].Width = 0;
 			// -2 asks the list view to size the column to fit; column 0's width is then taken off.
-			listViewEx1.Columns[5].Width = -2;
-			listViewEx1.Columns[5].Width -= listViewEx1.Columns[0].Width;
+			listViewEx1.Columns[(int)ListViewColumns.Text].Width = -2;
+			listViewEx1.Columns[(int)ListViewColumns.Text].Width -= listViewEx1.Columns[(int)ListViewColumns.Checkbox].Width;
 			// Hide/show the subtitle settings
 			if (mySettings.ShowPosition)
 				miEditSizePosition_Click(null, null);
@@ -834,9 +826,8 @@ namespace SubtitleCreator
 			s.AppendFormat(resources.GetString("manVideoPropsAspect"), attr.aspectX.ToString(), attr.aspectY.ToString());
 			s.AppendFormat(resources.GetString("manVideoPropsFrameRate"), attr.frameRate.ToString());
 			s.AppendFormat(resources.GetString("manVideoPropsCompression"), attr.compression.ToString());
-			uint h;
 			// A value of 0 from the filter is treated as no subtitle filter found.
-			unsafe{uint *w = null;w = (uint*)this.mySCSubtitleFilter.GetVideoProps(); h = *w;}
+			uint h = *(uint*)this.mySCSubtitleFilter.GetVideoProps();
 			if (SCFversion != "" && h != 0)
 			{
 				s.AppendFormat("SC Sub filter : {0}\r\n", SCFversion);

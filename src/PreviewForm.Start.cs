@@ -167,7 +167,7 @@ namespace SubtitleCreator
       listViewEx1.EndUpdate();
       IsInitialized = initialized;
       Selected = 0;
-      SelectedSub = listViewEx1.Items.Count > 0 ? int.Parse(listViewEx1.Items[0].SubItems[1].Text) - 1 : -1;
+      SelectedSub = listViewEx1.Items.Count > 0 ? int.Parse(listViewEx1.Items[0].SubItems[(int)ListViewColumns.LineNumber].Text) - 1 : -1;
       if (listViewEx1.Items.Count > 0) ShowSelectedSubtitle(0);
       SetWindowTitle();
       Invalidate();
@@ -201,7 +201,7 @@ namespace SubtitleCreator
     {
       foreach (ListViewItem item in listViewEx1.Items)
       {
-        int sub = int.Parse(item.SubItems[1].Text) - 1;
+        int sub = int.Parse(item.SubItems[(int)ListViewColumns.LineNumber].Text) - 1;
         if (i == -1 || sub == i) SetWarningColors(item, mySubs[sub]);
       }
       if (listViewEx1.SelectedItems.Count > 0) CheckSubtitle(listViewEx1.SelectedItems[0]);
@@ -343,7 +343,7 @@ namespace SubtitleCreator
       mySubs[SelectedSub].Text = text;
       if (Selected < listViewEx1.Items.Count)
       {
-        listViewEx1.Items[Selected].SubItems[5].Text = text;
+        listViewEx1.Items[Selected].SubItems[(int)ListViewColumns.Text].Text = text;
         CheckSub(SelectedSub);
       }
       Invalidate();

@@ -80,21 +80,19 @@ namespace SubtitleCreator
 		private void listViewEx1_SelectedIndexChanged(object sender, EventArgs e)
 		{
 
-			ListViewEx.ListViewEx tmp = (ListViewEx.ListViewEx) sender;
-
             if (listViewEx1.SelectedItems.Count > 0)
             {
                 Selected = listViewEx1.SelectedItems[0].Index;
                 // Column 1 holds the 1-based subtitle number. Selected is the list row, while
                 // SelectedSub is the 0-based index into mySubs.
-                SelectedSub = Int32.Parse(listViewEx1.Items[Selected].SubItems[1].Text) - 1;
+                SelectedSub = Int32.Parse(listViewEx1.Items[Selected].SubItems[(int)ListViewColumns.LineNumber].Text) - 1;
             }
             else return;
 
             Subtitle sub = mySubs.GetSubtitle(SelectedSub);
 
             // The sub.SubtitleSettingsToString() needed to be done before the code below to have a proper display of the values in the 5th column.
-            listViewEx1.Items[Selected].SubItems[4].Text = sub.SubtitleSettingsToString();
+            listViewEx1.Items[Selected].SubItems[(int)ListViewColumns.Override].Text = sub.SubtitleSettingsToString();
 
             if (sub.Text.Contains("<p>") && sub.Bmp == null) sub.Render();
 
@@ -105,13 +103,13 @@ namespace SubtitleCreator
             IsInitialized = false;
             // Maximum is set before the value that depends on it, so the value falls inside the
             // range.
-            nupWidth.Maximum = (decimal)myDVDInfo.VideoSizeX;
-            nupHorizontalPos.Value = (decimal)settings.X;
+            nupWidth.Maximum = myDVDInfo.VideoSizeX;
+            nupHorizontalPos.Value = settings.X;
             nupVerticalPos.Maximum = myDVDInfo.VideoSizeY - settings.Height;
             // A NumericUpDown throws when Value lies outside Minimum..Maximum. A Y that no longer
             // fits under the new maximum is clamped instead.
             nupVerticalPos.Value = Math.Max(nupVerticalPos.Minimum, Math.Min(nupVerticalPos.Maximum, settings.Y));
-            nupWidth.Value = (int)settings.Width;
+            nupWidth.Value = settings.Width;
             nupSetLines.Value = settings.Lines;
             cbBackgroundColor.SelectedIndex = settings.GetColorIndex(PixelType.First);
             cbTextColor.SelectedIndex = settings.GetColorIndex(PixelType.Foreground);
@@ -119,10 +117,10 @@ namespace SubtitleCreator
             cbAntialiasColor.SelectedIndex = settings.GetColorIndex(PixelType.Antialias);
             cbKaraokeColor.SelectedIndex = settings.GetColorIndex(PixelType.Karaoke);
 
-            cbBackgroundTransp.SelectedIndex = (int)settings.GetTransparency(PixelType.First);
-            cbForegroundTransp.SelectedIndex = (int)settings.GetTransparency(PixelType.Foreground);
-            cbOutlineTransp.SelectedIndex = (int)settings.GetTransparency(PixelType.Outline);
-            cbAntialiasTransp.SelectedIndex = (int)settings.GetTransparency(PixelType.Antialias);
+            cbBackgroundTransp.SelectedIndex = settings.GetTransparency(PixelType.First);
+            cbForegroundTransp.SelectedIndex = settings.GetTransparency(PixelType.Foreground);
+            cbOutlineTransp.SelectedIndex = settings.GetTransparency(PixelType.Outline);
+            cbAntialiasTransp.SelectedIndex = settings.GetTransparency(PixelType.Antialias);
 
             IsInitialized = true;
 
@@ -156,17 +154,17 @@ namespace SubtitleCreator
             // Row colours mark the warning kind: black text means none, a yellow background means
             // duration, and a blue background means length. The warning is shown in the column 5
             // header.
-            if (lvi.ForeColor == Color.Black) listViewEx1.Columns[5].Text = warning;
+            if (lvi.ForeColor == Color.Black) listViewEx1.Columns[(int)ListViewColumns.Text].Text = warning;
             else if (lvi.BackColor.G == 255) // color == YELLOW
             {
-                int duration = mySubs.GetDuration(Int32.Parse(lvi.SubItems[1].Text) - 1);
+                int duration = mySubs.GetDuration(Int32.Parse(lvi.SubItems[(int)ListViewColumns.LineNumber].Text) - 1);
                 // Checking for zero or negative duration first keeps the characters-per-second
                 // division below from dividing by zero.
                 if (duration <= 0) warning = resources.GetString("manCheckSubtitleNegativeDuration");
                 else
                 {
                     // Characters per second: 40 characters shown for 2000 ms gives 20.
-                    int cpsTime = (int)(mySubs.GetSubtitle(0).RemoveFormatting(lvi.SubItems[5].Text).Length * 1000f / duration);
+                    int cpsTime = (int)(mySubs.GetSubtitle(0).RemoveFormatting(lvi.SubItems[(int)ListViewColumns.Text].Text).Length * 1000f / duration);
                     warning = string.Format(resources.GetString("manCheckSubtitleDurationWarning"), cpsTime);
                 }
             }
@@ -174,10 +172,10 @@ namespace SubtitleCreator
             {
                 // The text is wrapped at the default width and its height is divided by the
                 // default subtitle height. A ratio of 1.5 reports 66.
-                float nrLines = g.MeasureString(mySubs.GetSubtitle(0).RemoveFormatting(lvi.SubItems[5].Text), mySettings.drawFont, mySettings.defaultSubtitleSettings.Width).Height / mySettings.defaultSubtitleSettings.Height;
+                float nrLines = g.MeasureString(mySubs.GetSubtitle(0).RemoveFormatting(lvi.SubItems[(int)ListViewColumns.Text].Text), mySettings.drawFont, mySettings.defaultSubtitleSettings.Width).Height / mySettings.defaultSubtitleSettings.Height;
                 warning = string.Format(resources.GetString("manCheckSubtitleLengthWarning"), (int)(100f / nrLines));
             }
-            listViewEx1.Columns[5].Text = warning;
+            listViewEx1.Columns[(int)ListViewColumns.Text].Text = warning;
         }
 
         private void listViewEx1_ItemCheck(object sender, ItemCheckEventArgs e)
@@ -186,7 +184,7 @@ namespace SubtitleCreator
                 SubtitleTextHasChanged = true;
             // CurrentValue is the state before the click, so the subtitle is included when it was
             // unchecked and excluded when it was checked.
-            mySubs.SetIncludeSub(e.Index, (e.CurrentValue == System.Windows.Forms.CheckState.Checked ? false : true));
+            mySubs.SetIncludeSub(e.Index, e.CurrentValue != System.Windows.Forms.CheckState.Checked);
         }
 
         private void bSaveSubtitles_Click(object sender, EventArgs e)
@@ -216,7 +214,7 @@ namespace SubtitleCreator
             bDelSubtitle.Enabled = true;
             bSynchronize.Enabled = true;
             String[] row = new String[2];
-            DateTime curr = new DateTime(1, 1, 1, currnTime.bHours, currnTime.bMinutes, currnTime.bSeconds, (int)Math.Round(currnTime.bFrames * 1000f / (myDVDInfo.IsPAL ? 25 : (float)29.97)));
+            DateTime curr = new DateTime(1, 1, 1, currnTime.bHours, currnTime.bMinutes, currnTime.bSeconds, (int)Math.Round(currnTime.bFrames * 1000f / (myDVDInfo.IsPAL ? 25 : 29.97f)));
             int sub_duration = mySubs.GetDuration(Selected);
             // The playback position is taken as the end of the subtitle, so the stored sync time
             // is that position minus the subtitle's duration.
@@ -285,7 +283,7 @@ namespace SubtitleCreator
                 // The shift is the anchor time minus the current start, in milliseconds, times
                 // 10,000 ticks per millisecond. An anchor at 60,000 for a start of 58,500 shifts
                 // everything by +1,500 ms.
-                TimeSpan span = new TimeSpan(10000L * (int)(string2timeMsec(listViewEx2.Items[0].SubItems[0].Text) - mySubs.GetStartTime(i)));
+                TimeSpan span = new TimeSpan(TimeSpan.TicksPerMillisecond * (int)(string2timeMsec(listViewEx2.Items[0].SubItems[0].Text) - mySubs.GetStartTime(i)));
                 mySubs.ShiftTime(span);
             }
             else
@@ -334,8 +332,8 @@ namespace SubtitleCreator
                 // Rows are assumed to be in the same order as mySubs, since row i is given
                 // subtitle i.
                 Subtitle sub = mySubs.GetSubtitle(i++);
-                item.SubItems[2].Text = sub.StartTime.ToString("HH\\:mm\\:ss,fff");
-                item.SubItems[3].Text = sub.EndTime.ToString("HH\\:mm\\:ss,fff");
+                item.SubItems[(int)ListViewColumns.Show].Text = sub.StartTime.ToString("HH\\:mm\\:ss,fff");
+                item.SubItems[(int)ListViewColumns.Hide].Text = sub.EndTime.ToString("HH\\:mm\\:ss,fff");
             }
             listViewEx1.EndUpdate();
 
@@ -423,10 +421,10 @@ namespace SubtitleCreator
             cbTextColor.SelectedIndex = defaultSettings.GetColorIndex(PixelType.Foreground);
             cbOutlineColor.SelectedIndex = defaultSettings.GetColorIndex(PixelType.Outline);
             cbAntialiasColor.SelectedIndex = defaultSettings.GetColorIndex(PixelType.Antialias);
-            cbBackgroundTransp.SelectedIndex = (int)defaultSettings.GetTransparency(PixelType.First);
-            cbForegroundTransp.SelectedIndex = (int)defaultSettings.GetTransparency(PixelType.Foreground);
-            cbOutlineTransp.SelectedIndex = (int)defaultSettings.GetTransparency(PixelType.Outline);
-            cbAntialiasTransp.SelectedIndex = (int)defaultSettings.GetTransparency(PixelType.Antialias);
+            cbBackgroundTransp.SelectedIndex = defaultSettings.GetTransparency(PixelType.First);
+            cbForegroundTransp.SelectedIndex = defaultSettings.GetTransparency(PixelType.Foreground);
+            cbOutlineTransp.SelectedIndex = defaultSettings.GetTransparency(PixelType.Outline);
+            cbAntialiasTransp.SelectedIndex = defaultSettings.GetTransparency(PixelType.Antialias);
 
             this.Invalidate();
         }
@@ -525,7 +523,7 @@ namespace SubtitleCreator
                 subSettings.Width = bitmapPosition.Width;
                 // Line count is the bitmap height divided by the font height, rounded. For
                 // example, 90 / 30 gives 3.
-                subSettings.Lines = (int)Math.Round((float)bitmapPosition.Height / (float)mySettings.drawFont.Height);
+                subSettings.Lines = (int)Math.Round((float)bitmapPosition.Height / mySettings.drawFont.Height);
                 byte[] nrColors = mySUPs.GetColors(i);
                 byte[] nrTransp = mySUPs.GetTransparency(i);
                 // Each SUP entry carries four colour and four transparency bytes, mapped to
@@ -767,24 +765,24 @@ namespace SubtitleCreator
 
         private void SaveSUPAs_Click(object sender, System.EventArgs e)
         {
-            SaveFileDialog ofdIDButtonBrowseOut = new SaveFileDialog();
+            SaveFileDialog sfdIDButtonBrowseOut = new SaveFileDialog();
             // The menu item name picks VobSub or SUP defaults, but either choice is stored in
             // OutputSUPFile.
             if (((ToolStripMenuItem)sender).Name.Equals("miSaveAsVobSub")) {
-                ofdIDButtonBrowseOut.Filter = resources.GetString("manSfdIDButtonBrowseIdxOutputFilter");
-                ofdIDButtonBrowseOut.Title = resources.GetString("manSfdIDButtonBrowseIdxOutputTitle");
-                ofdIDButtonBrowseOut.FileName = "VobSub.idx";
+                sfdIDButtonBrowseOut.Filter = resources.GetString("manSfdIDButtonBrowseIdxOutputFilter");
+                sfdIDButtonBrowseOut.Title = resources.GetString("manSfdIDButtonBrowseIdxOutputTitle");
+                sfdIDButtonBrowseOut.FileName = "VobSub.idx";
             }
             else {
-                ofdIDButtonBrowseOut.Filter = resources.GetString("manSfdIDButtonBrowseSUPOutputFilter");
-                ofdIDButtonBrowseOut.Title = resources.GetString("manSfdIDButtonBrowseSUPOutputTitle");
-                ofdIDButtonBrowseOut.FileName = "SUP.sup";
+                sfdIDButtonBrowseOut.Filter = resources.GetString("manSfdIDButtonBrowseSUPOutputFilter");
+                sfdIDButtonBrowseOut.Title = resources.GetString("manSfdIDButtonBrowseSUPOutputTitle");
+                sfdIDButtonBrowseOut.FileName = "SUP.sup";
             }
 
-            ofdIDButtonBrowseOut.RestoreDirectory = true;
-            if (ofdIDButtonBrowseOut.ShowDialog() == DialogResult.OK)
+            sfdIDButtonBrowseOut.RestoreDirectory = true;
+            if (sfdIDButtonBrowseOut.ShowDialog() == DialogResult.OK)
             {
-                mySettings.OutputSUPFile = ofdIDButtonBrowseOut.FileName;
+                mySettings.OutputSUPFile = sfdIDButtonBrowseOut.FileName;
                 SaveBinairySubtitleClick(sender, e);
             }
         }

@@ -108,18 +108,18 @@ namespace DirectShowLib
   }
 
   /// <summary>The preferred DVD decoder: not installed here, so making one fails.</summary>
-  public class IpreferredDVDNavigator1 : Filter
+  public class PreferredDVDDecoder1 : Filter
   {
-    public IpreferredDVDNavigator1()
+    public PreferredDVDDecoder1()
     {
       throw new COMException("The preferred DVD decoder is not installed", unchecked((int)0x80040154));
     }
   }
 
   /// <summary>The other preferred DVD decoder: not installed here either.</summary>
-  public class IpreferredDVDNavigator2 : Filter
+  public class PreferredDVDDecoder2 : Filter
   {
-    public IpreferredDVDNavigator2()
+    public PreferredDVDDecoder2()
     {
       throw new COMException("The preferred DVD decoder is not installed", unchecked((int)0x80040154));
     }
