@@ -9,7 +9,7 @@ namespace SubtitleCreator
   public class Subtitle
   {
     /// <summary>
-    /// Times are offsets from tick zero, so Ticks / 10000 gives milliseconds directly.
+    /// Times are offsets from tick zero, so Ticks / TimeSpan.TicksPerMillisecond gives milliseconds directly.
     /// </summary>
     public static readonly DateTime DTOffset = new DateTime(0);
 
@@ -179,7 +179,7 @@ namespace SubtitleCreator
     {
       // Ticks are 100 ns, so 2.5 s (25,000,000 ticks) gives 2500. The int result holds at most
       // about 24.8 days.
-      return (int)((EndTime.Ticks - StartTime.Ticks) / 10000);
+      return (int)((EndTime.Ticks - StartTime.Ticks) / TimeSpan.TicksPerMillisecond);
     } // end method GetDuration
 
     /// <summary>
@@ -188,7 +188,7 @@ namespace SubtitleCreator
     /// <returns>Returns the subtitle's exit time in millis.</returns>
     public int GetEndTime()
     {
-      return (int)(EndTime.Ticks / 10000);
+      return (int)(EndTime.Ticks / TimeSpan.TicksPerMillisecond);
     }
 
     /// <summary>
@@ -197,7 +197,7 @@ namespace SubtitleCreator
     /// <returns>Returns the subtitle's entry time in millis.</returns>
     public int GetStartTime()
     {
-      return (int)(StartTime.Ticks / 10000);
+      return (int)(StartTime.Ticks / TimeSpan.TicksPerMillisecond);
     }
 
     /// <summary>
@@ -292,7 +292,7 @@ namespace SubtitleCreator
     /// <returns>True if default subtitle settings have been overridden for subtitle.</returns>
     public bool OverridesDefaultSubtitleSettings()
     {
-      return !(ss == null);
+      return ss != null;
     }
 
     /// <summary>
@@ -398,14 +398,14 @@ namespace SubtitleCreator
 
       // Path & Format
       GraphicsPath subPath = new GraphicsPath(FillMode.Winding); // the subs
-      GraphicsPath tmp = new GraphicsPath(); // the sub
+      GraphicsPath linePath = new GraphicsPath(); // the sub
       // Both brackets are separators; together with the "<\" escape below, command pieces start
       // with '\' and text pieces do not.
       string seperator = "<>";
       char[] sepChar = seperator.ToCharArray();
 
       // Settings
-      PointF orgPoint = (PointF)new Point(subWindow.X, subWindow.Y);
+      PointF orgPoint = new Point(subWindow.X, subWindow.Y);
       PointF drawPoint = orgPoint;
       RectangleF bounds;
 
@@ -431,11 +431,11 @@ namespace SubtitleCreator
       bool isInKaraokeTag = false;
       // kLine records the line holding the opening karaoke tag, so only that line's alignment
       // shift moves the highlight start.
-      int ks = 0, kLine = 0;
-      int kLeft = 0;
+      int kLeft = 0, kLine = 0;
       int kRight = 0;
+      int kBottom = 0;
       int highlightIndex = mySettings.preferedKaraokeIndex;
-      int kPlace = 0;
+      int kTop = 0;
 
       string[] splitString = orgString.Split('|');
       int userDefinedBreaks = 0;
@@ -543,10 +543,10 @@ namespace SubtitleCreator
         }
         // The style is set once, so a tag left open carries on into the following lines.
         int workingStyle = (int)fontCopy.Style;
-        for (int str = 0; str < splitString.Length; str++)
+        for (int lineIndex = 0; lineIndex < splitString.Length; lineIndex++)
         {
           // loop for each row / line
-          string tmpLine = splitString[str];
+          string tmpLine = splitString[lineIndex];
 
           // Special chars are translated before splitting, so "<s n/>" is never treated as a
           // command.
@@ -558,20 +558,20 @@ namespace SubtitleCreator
           // "\", which throws at [1] and reaches the catch below.
           tmpLine = tmpLine.Replace("<", "<\\");
           // insert a split on all commands
-          string[] test = tmpLine.Split(sepChar, 100);
-          if (test.Length > 1)
+          string[] pieces = tmpLine.Split(sepChar, 100);
+          if (pieces.Length > 1)
           {
-            for (int i = 0; i < test.Length; i++)
+            for (int i = 0; i < pieces.Length; i++)
             {
-              if (test[i].Length > 0)
+              if (pieces[i].Length > 0)
               {
-                if (test[i][0] == '\\')
+                if (pieces[i][0] == '\\')
                 {
-                  switch (test[i][1])
+                  switch (pieces[i][1])
                   {
                     // Closing tags restore each style bit to the base font's setting.
                     case '/':
-                      switch (test[i][2])
+                      switch (pieces[i][2])
                       {
                         case 'b':
                           if (fontCopy.Bold)
@@ -588,13 +588,13 @@ namespace SubtitleCreator
                           else workingStyle &= ~(int)FontStyle.Underline;
                           break;
 
-                        // kLeft takes the current x as the highlight's right edge; kPlace and
-                        // kRight take the top and bottom of the current line.
+                        // kRight takes the current x as the highlight's right edge; kTop and
+                        // kBottom take the top and bottom of the current line.
                         case 'k':
-                          bounds = tmp.GetBounds();
-                          kPlace = (int)drawPoint.Y;
-                          kRight = kPlace + (int)(fontCopy.GetHeight() * mySettings.lineHeight);
-                          kLeft = (int)drawPoint.X + 1;
+                          bounds = linePath.GetBounds();
+                          kTop = (int)drawPoint.Y;
+                          kBottom = kTop + (int)(fontCopy.GetHeight() * mySettings.lineHeight);
+                          kRight = (int)drawPoint.X + 1;
                           break;
                         // Only the most recently opened size or font tag is saved, so a closing
                         // tag restores that one font and style.
@@ -623,7 +623,7 @@ namespace SubtitleCreator
                       break;
 
                     default:
-                      switch (test[i][1])
+                      switch (pieces[i][1])
                       {
                         case 'b':
                           // Opening tags flip the style relative to the base font, so "<b>" on a
@@ -644,9 +644,9 @@ namespace SubtitleCreator
                         case 'a': //  alignment command
                           // For "<a left/>" the piece "\a left/" is trimmed to end in "left". Any
                           // other word centres the line.
-                          if (test[i].ToLower().TrimEnd(new char[] { ' ', '/' }).EndsWith("left"))
+                          if (pieces[i].ToLower().TrimEnd(new char[] { ' ', '/' }).EndsWith("left"))
                             align = HA_LEFT;
-                          else if (test[i].ToLower().TrimEnd(new char[] { ' ', '/' }).EndsWith("right"))
+                          else if (pieces[i].ToLower().TrimEnd(new char[] { ' ', '/' }).EndsWith("right"))
                             align = HA_RIGHT;
                           else
                             align = HA_CENTER;
@@ -672,9 +672,9 @@ namespace SubtitleCreator
                           break;
                         case 'k':
                           isInKaraokeTag = true;
-                          // ks is the highlight's left edge, before any alignment shift.
-                          ks = (int)drawPoint.X;
-                          kLine = str;
+                          // kLeft is the highlight's left edge, before any alignment shift.
+                          kLeft = (int)drawPoint.X;
+                          kLine = lineIndex;
                           break;
                         case 'l':
                           // large
@@ -702,7 +702,7 @@ namespace SubtitleCreator
                           // Pieces starting with "font" are skipped. The handled form has quoted
                           // face, style and size: "\f 'Arial' 'italic' '16'" splits into items 1,
                           // 3 and 5.
-                          if (test[i].Substring(1).StartsWith("font"))
+                          if (pieces[i].Substring(1).StartsWith("font"))
                           {
                             break;
                           }
@@ -711,7 +711,7 @@ namespace SubtitleCreator
                           storedWorkingStyle = workingStyle;
                           fontCopy.Dispose();
                           try {
-                            string[] strSplit = test[i].Split(new char[] { '\'' },
+                            string[] strSplit = pieces[i].Split(new char[] { '\'' },
                               7); // split on single quote and get max 7 strings
 
                             // font-name = strSplit[1],
@@ -747,17 +747,17 @@ namespace SubtitleCreator
                           break;
                       }
                       break;
-                  } // end switch test[i][1]
-                } // end if test[i][0]
+                  } // end switch pieces[i][1]
+                } // end if pieces[i][0]
                 else
                 {
                   // remove escaped formatting symbols
                   string displayText =
-                    test[i].Replace("#lt;", "<");
+                    pieces[i].Replace("#lt;", "<");
                   displayText = displayText.Replace("#gt;", ">");
 
                   // add string
-                  tmp.AddString(displayText, fontCopy.FontFamily, workingStyle,
+                  linePath.AddString(displayText, fontCopy.FontFamily, workingStyle,
                     fontCopy.GetHeight() / 1.15f, drawPoint, myStrFormat);
 
                   // move to next string
@@ -768,53 +768,53 @@ namespace SubtitleCreator
                   widthFont.Dispose();
 
                 }
-              } // end if test[i].Length
+              } // end if pieces[i].Length
             } // end for each command split
           } // end if split resulted in more than one split
           else
           {
             tmpLine = tmpLine.Replace("#lt;", "<");
             tmpLine = tmpLine.Replace("#gt;", ">");
-            tmp.AddString(tmpLine, fontCopy.FontFamily, workingStyle,
+            linePath.AddString(tmpLine, fontCopy.FontFamily, workingStyle,
               fontCopy.GetHeight() / 1.15f, drawPoint, myStrFormat);
           }
           /* 
           * Misc
           */
-          bounds = tmp.GetBounds();
+          bounds = linePath.GetBounds();
 
           if (align == HA_CENTER)
           {
             // Each line is centred on its own, and the karaoke x values move by the same amount
             // only on the line holding the opening tag.
             transMatrix.Translate((subWindow.Width - bounds.Width) / 2, 0);
-            tmp.Transform(transMatrix);
+            linePath.Transform(transMatrix);
 
-            if (isInKaraokeTag && kLine == str)
+            if (isInKaraokeTag && kLine == lineIndex)
             {
-              ks += (int)((subWindow.Width - bounds.Width) / 2);
               kLeft += (int)((subWindow.Width - bounds.Width) / 2);
+              kRight += (int)((subWindow.Width - bounds.Width) / 2);
             }
           }
           else if (align == HA_RIGHT)
           {
             transMatrix.Translate(subWindow.Width - bounds.Width, 0);
-            tmp.Transform(transMatrix);
-            if (isInKaraokeTag && kLine == str)
+            linePath.Transform(transMatrix);
+            if (isInKaraokeTag && kLine == lineIndex)
             {
-              ks += (int)(subWindow.Width - bounds.Width);
               kLeft += (int)(subWindow.Width - bounds.Width);
+              kRight += (int)(subWindow.Width - bounds.Width);
             }
 
           }
           // Empty lines add no path but still count, and they still advance drawPoint.Y.
           if (bounds.Height != 0)
-            subPath.AddPath(tmp, false);
+            subPath.AddPath(linePath, false);
           nrLines++;
           // Alignment tags apply to one line only.
           align = HA_CENTER; // reset to center align
           transMatrix.Reset();
-          tmp.Reset();
+          linePath.Reset();
           drawPoint.X = orgPoint.X;
           // Line spacing uses whatever font is current at the end of the line.
           drawPoint.Y += fontCopy.GetHeight() * mySettings.lineHeight;
@@ -838,13 +838,13 @@ namespace SubtitleCreator
         if (tallestUsedFont.Size > fontCopy.Size)
         {
           bend.AddString("ÎÂþçgjpqy",
-            tallestUsedFont.FontFamily, (int)0, tallestUsedFont.GetHeight() / 1.15f, bdrawPoint, myStrFormat);
+            tallestUsedFont.FontFamily, 0, tallestUsedFont.GetHeight() / 1.15f, bdrawPoint, myStrFormat);
           bdrawPoint.Y += tallestUsedFont.GetHeight() * mySettings.lineHeight;
         }
         else
         {
           bend.AddString("ÎÂþçgjpqy",
-            fontCopy.FontFamily, (int)0, fontCopy.GetHeight() / 1.15f, bdrawPoint, myStrFormat);
+            fontCopy.FontFamily, 0, fontCopy.GetHeight() / 1.15f, bdrawPoint, myStrFormat);
           bdrawPoint.Y += fontCopy.GetHeight() * mySettings.lineHeight;
         }
       }
@@ -859,11 +859,11 @@ namespace SubtitleCreator
 
         if (isInKaraokeTag)
         {
-          ks = (int)(mySettings.StretchInX * ks);
           kLeft = (int)(mySettings.StretchInX * kLeft);
+          kRight = (int)(mySettings.StretchInX * kRight);
 
-          kPlace = (int)(mySettings.StretchInY * kPlace);
-          kRight = (int)(mySettings.StretchInY * kRight);
+          kTop = (int)(mySettings.StretchInY * kTop);
+          kBottom = (int)(mySettings.StretchInY * kBottom);
         }
       }
       bounds = subPath.GetBounds();
@@ -890,12 +890,12 @@ namespace SubtitleCreator
         {
           float s = yScale;
           if (xScale < yScale) s = xScale;
-          ks = (int)(s * ks);
+          kLeft = (int)(s * kLeft);
           // The +1 pads the right and bottom edges after truncation.
-          kLeft = (int)(s * kLeft) + 1;
-
-          kPlace = (int)(s * kPlace);
           kRight = (int)(s * kRight) + 1;
+
+          kTop = (int)(s * kTop);
+          kBottom = (int)(s * kBottom) + 1;
         }
       }
 
@@ -926,10 +926,10 @@ namespace SubtitleCreator
 
       if (isInKaraokeTag)
       {
-        ks += (int)xOffset;
         kLeft += (int)xOffset;
-        kPlace += (int)yOffset;
-        kRight += (int)yOffset;
+        kRight += (int)xOffset;
+        kTop += (int)yOffset;
+        kBottom += (int)yOffset;
 
         if (mySettings.renderType == RenderType.AntiAlias)
         {
@@ -937,23 +937,23 @@ namespace SubtitleCreator
           {
             // When ss is null, the catch below takes the shared defaults' place without storing
             // them as this subtitle's own settings.
-            ks += ss.X;
             kLeft += ss.X;
-            kPlace += ss.Y;
-            kRight += ss.Y;
+            kRight += ss.X;
+            kTop += ss.Y;
+            kBottom += ss.Y;
           }
           catch
           {
             SubtitleSettings defaults = GetSubtitleSettings(false);
-            ks += defaults.X;
             kLeft += defaults.X;
-            kPlace += defaults.Y;
-            kRight += defaults.Y;
+            kRight += defaults.X;
+            kTop += defaults.Y;
+            kBottom += defaults.Y;
           }
         }
         colCon = new ColCon();
-        // The size is inclusive of both edges: ks 100 and kLeft 180 give width 81.
-        colCon.region = new Rectangle(ks, kPlace, kLeft - ks + 1, kRight - kPlace + 1);
+        // The size is inclusive of both edges: kLeft 100 and kRight 180 give width 81.
+        colCon.region = new Rectangle(kLeft, kTop, kRight - kLeft + 1, kBottom - kTop + 1);
         colCon.highlightColor = highlightIndex;
       }
       else
@@ -965,7 +965,7 @@ namespace SubtitleCreator
       myStrFormat.Dispose();
       fontCopy.Dispose();
       tallestUsedFont.Dispose();
-      tmp.Dispose();
+      linePath.Dispose();
       bend.Dispose();
       if (workingCopy != null) workingCopy.Dispose();
       transMatrix.Dispose();
