@@ -283,16 +283,14 @@ namespace SubtitleCreator {
 		/// </returns>
 		public ushort ToColorIndex() {
 			// Example: indices background 0, foreground 1, outline 2, antialias 3 pack to 0x3210.
-			ushort result = (ushort)(((int)colorIndex[3] << 12) | ((int)colorIndex[2] << 8) | ((int)colorIndex[1] << 4) | (int)colorIndex[0]);
-			return result;
+			return (ushort)((colorIndex[3] << 12) | (colorIndex[2] << 8) | (colorIndex[1] << 4) | colorIndex[0]);
 		}
 
 		// used to create transparency part of karaoke command
 		public ushort ToKaraokeTransparencyIndex() {
 			// The karaoke pixel slot is always opaque (15), whatever the foreground transparency
 			// is.
-			ushort result = (ushort)(((int)transparency[3] << 12) | ((int)transparency[2] << 8) | (15 << 4) | (int)transparency[0]);
-			return result;
+			return (ushort)((transparency[3] << 12) | (transparency[2] << 8) | (15 << 4) | transparency[0]);
 		}
 
 		/// <summary>
@@ -303,8 +301,7 @@ namespace SubtitleCreator {
 		/// | antialias   | outline       | karaoke     |  background  |
 		/// </returns>
 		public ushort ToKaroakeColorIndex() {
-			ushort result = (ushort)(((int)colorIndex[3] << 12) | ((int)colorIndex[2] << 8) | ((int)colorIndex[4] << 4) | (int)colorIndex[0]);
-			return result;
+			return (ushort)((colorIndex[3] << 12) | (colorIndex[2] << 8) | (colorIndex[4] << 4) | colorIndex[0]);
 		}
 
 		/// <summary>
@@ -343,8 +340,7 @@ namespace SubtitleCreator {
 		///  antialias  | outline      | foreground  |  background
 		/// </returns>
 		public ushort ToTransparencyIndex() {
-			ushort result = (ushort)(((int)transparency[3] << 12) | ((int)transparency[2] << 8) | ((int)transparency[1] << 4) | (int)transparency[0]);
-			return result;
+			return (ushort)((transparency[3] << 12) | (transparency[2] << 8) | (transparency[1] << 4) | transparency[0]);
 		}
 
 		// private methods
@@ -360,7 +356,7 @@ namespace SubtitleCreator {
 		/// </summary>
 		/// <param name="t">ith current element</param>
 		private int GetConvertedTransparency(PixelType t) {
-			return transparencyConverter[(int)GetTransparency(t)];
+			return transparencyConverter[GetTransparency(t)];
 		}
 
 		private int GetNearestColorInPalette(Color lookForColor) {
