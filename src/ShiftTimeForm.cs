@@ -51,12 +51,12 @@ namespace SubtitleCreator
 			TextBox textbox = (TextBox) sender;
 			textbox.SelectionLength = 1;
 
-			// Only top-row digits (48–57), plus (187), minus (189), the arrows and Enter get
+			// Only top-row digits, plus, minus, the arrows and Enter get
 			// through; any other key is undone.
-			if ( (e.KeyValue<48)||(e.KeyValue>57) )
+			if ( (e.KeyValue<(int)Keys.D0)||(e.KeyValue>(int)Keys.D9) )
 				if ( (e.KeyCode != Keys.Left) && (e.KeyCode != Keys.Right) && 
 				     (e.KeyCode != Keys.Up) && (e.KeyCode != Keys.Down) && (e.KeyCode != Keys.Enter) &&
-				     (e.KeyValue != 189) && (e.KeyValue != 187) ) 
+				     (e.KeyValue != (int)Keys.OemMinus) && (e.KeyValue != (int)Keys.Oemplus) ) 
 				{
 					textbox.Undo();
 					e.Handled = true;
@@ -65,9 +65,7 @@ namespace SubtitleCreator
 
 
 			string text = textbox.Text.Substring(1,textbox.Text.Length-1);
-			string[] timer_parts;
-			
-			timer_parts = text.Split(new char[]{':',','});
+			string[] timer_parts = text.Split(new char[]{':',','});
 			
 			DateTime a;
 			try
@@ -148,7 +146,7 @@ namespace SubtitleCreator
 						textbox.SelectionLength = 1;
 					}
 					else
-						if ((e.KeyValue>=48)&&(e.KeyValue<=57))
+						if ((e.KeyValue>=(int)Keys.D0)&&(e.KeyValue<=(int)Keys.D9))
 						{
 							// Replacing the selected digit leaves the caret after it, so stepping
 							// back keeps editing on the same digit.
@@ -203,7 +201,7 @@ namespace SubtitleCreator
 				// Only the first subtitle is checked, and a start of exactly zero is refused.
 				if (subt.GetStartTime(0)+mseconds>0)
 				{
-					subt.ShiftTime(new TimeSpan(10000*mseconds)); //Converting from ms to 100ns
+					subt.ShiftTime(new TimeSpan(TimeSpan.TicksPerMillisecond * mseconds)); //Converting from ms to 100ns
 					this.Hide();
 					MessageBox.Show(String.Format(resources.GetString("manMbShiftTimeText"),mseconds),resources.GetString("manMbShiftTimeTitle"),MessageBoxButtons.OK,MessageBoxIcon.Information);
 				}
@@ -218,7 +216,7 @@ namespace SubtitleCreator
 			{
 				// Subpictures are shifted with no check against zero.
 				SUP thisSUP = SUP.Instance;
-				thisSUP.ShiftTime(new TimeSpan(10000*mseconds));
+				thisSUP.ShiftTime(new TimeSpan(TimeSpan.TicksPerMillisecond * mseconds));
 				this.Hide();
 				MessageBox.Show(String.Format(resources.GetString("manMbShiftTimeText"),mseconds),resources.GetString("manMbShiftTimeTitle"),MessageBoxButtons.OK,MessageBoxIcon.Information);
 			}
@@ -234,7 +232,7 @@ namespace SubtitleCreator
 			textBoxTimeOffset.SelectionLength = 1;
 		}
 
-		void ShiftTimeFormMouseDown(object sender, MouseEventArgs e)
+		void TextBoxTimeOffsetMouseDown(object sender, MouseEventArgs e)
 		{
 			textBoxTimeOffset.SelectionLength = 1;
 			// A click that lands on a separator moves the selection to the digit after it.
@@ -346,7 +344,7 @@ namespace SubtitleCreator
 			this.MinimizeBox = false;
 			this.Name = "ShiftTimeForm";
 			this.Enter += new System.EventHandler(this.ShiftTimeFormEnter);
-			this.textBoxTimeOffset.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ShiftTimeFormMouseDown);
+			this.textBoxTimeOffset.MouseDown += new System.Windows.Forms.MouseEventHandler(this.TextBoxTimeOffsetMouseDown);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -245,11 +245,11 @@ namespace SubtitleCreator
 				{
 					// Both start times are in milliseconds, and a TimeSpan tick is 100 ns, so 1 ms
 					// is 10000 ticks. Example: a difference of 1500 ms gives 15,000,000 ticks.
-					timediff = new TimeSpan((Int64) (10000L * (mySettings.mySyncSubtitles.GetStartTime(SUPLink) - subtitlesSRT.GetStartTime(SRTLink))));
+					timediff = new TimeSpan(TimeSpan.TicksPerMillisecond * (mySettings.mySyncSubtitles.GetStartTime(SUPLink) - subtitlesSRT.GetStartTime(SRTLink)));
 				}
 				else
 				{
-					timediff = new TimeSpan((Int64) (10000L * (mySup.GetStartTimeMsec(SUPLink) - subtitlesSRT.GetStartTime(SRTLink))));
+					timediff = new TimeSpan(TimeSpan.TicksPerMillisecond * (mySup.GetStartTimeMsec(SUPLink) - subtitlesSRT.GetStartTime(SRTLink)));
 				}
 				subtitlesSRT.ShiftTime(timediff);
 				

@@ -808,7 +808,7 @@ namespace SubtitleCreator
 				eachSubOut = new Subtitle(eachSubIn.StartTime, eachSubIn.EndTime);
 				eachSubOut.Text = TranslateString(eachSubIn.Text);
 				outputSubtitles.Add(eachSubOut);
-				bw.ReportProgress((int)((float)(i * 100 / Math.Max(1, inputSubtitles.Count - 1))));
+				bw.ReportProgress(i * 100 / Math.Max(1, inputSubtitles.Count - 1));
 			}
 		}
 	}

@@ -40,12 +40,11 @@ namespace SubtitleCreator
 			// A negative frame keeps the designer defaults, with radioButton0 checked.
 			if (lastFrame < 0)
 				return;
-			DateTime vend;
+			DateTime vend = new DateTime(0);
 			// Each of the first five rates whose run time passes the DVD time raises this by one;
 			// 30 fps is never counted. The switch then checks the radio button of that index, the
 			// first rate at which the subtitles end within the DVD time.
 			int hitcount = 0;
-			vend = new DateTime(0);
 			// Frames times 1000 over the rate in thousandths gives seconds, e.g. 143856 frames at
 			// 23976 give 6000 s, shown as 01:40:00. HH wraps after 23 hours.
 			lTime23976.Text = (vend = vend.AddSeconds(lastFrame * 1000 / 23976f)).ToString(@"HH\:mm\:ss");
@@ -69,7 +68,7 @@ namespace SubtitleCreator
 				hitcount++;
 			vend = new DateTime(0);
 			lTime30.Text = vend.AddSeconds(lastFrame * 1000 / 30000f).ToString(@"HH\:mm\:ss");
-			if (dvdend.Ticks - 0 == 0)
+			if (dvdend.Ticks == 0)
 				hitcount = 0;
 			switch (hitcount)
 			{
