@@ -118,7 +118,7 @@ namespace SubtitleCreator {
 		public float DisplayAspectRatio {
 			get {
 				Size s = RealSize;
-				return (float)s.Width / (float)RealSize.Height;
+				return (float)s.Width / s.Height;
 			}
 		}
 
@@ -195,12 +195,9 @@ namespace SubtitleCreator {
 		private Bitmap AddTextToBitmap(string text, bool central) {
 			Bitmap temp = (Bitmap)bmp.Clone();
 			Graphics g = Graphics.FromImage(temp);
-			Font font;
-
 			// Font size scales with frame height: 576 / 30 rounds to 19.
-			font = new Font("Arial", (float)Math.Round(temp.Height / 30.0f));
-			SizeF size;
-			size = g.MeasureString(text, font);
+			Font font = new Font("Arial", (float)Math.Round(temp.Height / 30.0f));
+			SizeF size = g.MeasureString(text, font);
 
 			float toX, toY;
 
@@ -213,7 +210,7 @@ namespace SubtitleCreator {
 				toY = 10;
 			}
 
-			Brush brush = new SolidBrush(Color.Yellow); ;
+			Brush brush = new SolidBrush(Color.Yellow);
 			g.DrawString(text, font, brush, toX, toY);
 			g.Dispose();
 			brush.Dispose();

@@ -37,7 +37,7 @@ namespace SubtitleCreator
 
 				// Items hold key names, so the symbol is looked up by its text. Sorting changes an
 				// item's index but not its text.
-				string ikey = mySettings.SpecialKeys[Items[e.Index].ToString()].ToString();
+				string ikey = mySettings.SpecialKeys[Items[e.Index].ToString()];
 
 				if (ikey.StartsWith("<f Name=")) {
 					try
@@ -114,7 +114,7 @@ namespace SubtitleCreator
 				float fsize = 12;
 				int cwid = 0;
 
-				string ikey = mySettings.SpecialKeys[Items[e.Index].ToString()].ToString();
+				string ikey = mySettings.SpecialKeys[Items[e.Index].ToString()];
 
 				if (ikey.StartsWith("<f Name=")) {
 					try

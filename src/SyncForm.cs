@@ -559,13 +559,13 @@ namespace SubtitleCreator
 				// The shared static brush is first used for the label background and then
 				// recoloured. It must hold the text colour before DrawString runs.
 				_textBrush.Color = SystemColors.Highlight;
-				g.FillRectangle(_textBrush, (float)labelSize.X, (float)labelSize.Y, (float)labelSize.Width, (float)labelSize.Height);
+				g.FillRectangle(_textBrush, labelSize);
 				_textBrush.Color = SystemColors.HighlightText;
 			}
 			else
 			{
 				_textBrush.Color = this.listBoxSUP.BackColor;
-				g.FillRectangle(_textBrush, (float)labelSize.X, (float)labelSize.Y, (float)labelSize.Width, (float)labelSize.Height);
+				g.FillRectangle(_textBrush, labelSize);
 				_textBrush.Color = SystemColors.WindowText;
 			}
 

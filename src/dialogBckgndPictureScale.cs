@@ -45,7 +45,7 @@ namespace SubtitleCreator
 
             this.rbLetterbox.Checked = false;
             this.rbAnamorphic.Checked = false;
-            if (info.IsAnamorphic == true)
+            if (info.IsAnamorphic)
                 this.rbAnamorphic.Checked = true;
             else
                 this.rbLetterbox.Checked = true;
@@ -82,19 +82,19 @@ namespace SubtitleCreator
             // one being checked stores its scale, read from the group's state.
             if (!inputRadioButton.Checked)
                 return;
-            if (rb185.Checked == true)
+            if (rb185.Checked)
                 setting.bckgndPicScale = 0.5405405f;
-            else if (rb133.Checked == true)
+            else if (rb133.Checked)
                 setting.bckgndPicScale = 0.75f;
-            else if (rb166.Checked == true)
+            else if (rb166.Checked)
                 setting.bckgndPicScale = 0.60240966f;
-            else if (rb178.Checked == true)
+            else if (rb178.Checked)
                 setting.bckgndPicScale = 0.5625f;
-            else if (rb221.Checked == true)
+            else if (rb221.Checked)
                 setting.bckgndPicScale = 0.4524887f;
-            else if (rb235.Checked == true)
+            else if (rb235.Checked)
                 setting.bckgndPicScale = 0.42553192f;
-            else if (rb276.Checked == true)
+            else if (rb276.Checked)
                 setting.bckgndPicScale = 0.36231884f;
             else
                 setting.bckgndPicScale = 1.0f;
