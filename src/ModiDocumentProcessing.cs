@@ -151,7 +151,7 @@ namespace SubtitleCreator
         Color[] CreatePalette(Bitmap imIn)
         {
             int i;
-            int index;
+            int gray;
             ColorPalette p = imIn.Palette;
             
             //look for Transparent color:
@@ -184,18 +184,18 @@ namespace SubtitleCreator
             }
 
             //determine gray:
-            index = 3;
+            gray = 3;
             for (i = 0; i < 4; i++)
             {
                 if (i == transparent || i == black || i == white) continue;
-                index = i;
+                gray = i;
             }
 
             Color[] pal = new Color[4];
             pal[transparent] = Color.White;
             pal[black] = Color.Black;
             pal[white] = Color.White;
-            pal[index] = Color.Silver;
+            pal[gray] = Color.Silver;
             return pal;
         }
 

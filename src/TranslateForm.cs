@@ -160,7 +160,7 @@ namespace SubtitleCreator
 			this.comboBoxTranslateOptions.RightToLeft = ((System.Windows.Forms.RightToLeft)(resources.GetObject("comboBoxTranslateOptions.RightToLeft")));
 			this.comboBoxTranslateOptions.Size = ((System.Drawing.Size)(resources.GetObject("comboBoxTranslateOptions.Size")));
 			this.comboBoxTranslateOptions.TabIndex = ((int)(resources.GetObject("comboBoxTranslateOptions.TabIndex")));
-			this.comboBoxTranslateOptions.SelectedIndexChanged += new System.EventHandler(this.ComboBox1SelectedIndexChanged);
+			this.comboBoxTranslateOptions.SelectedIndexChanged += new System.EventHandler(this.ComboBoxTranslateOptionsSelectedIndexChanged);
 			//
 			// bSaveAs
 			//
@@ -769,7 +769,7 @@ namespace SubtitleCreator
 			}
 		}
 		
-		void ComboBox1SelectedIndexChanged(object sender, EventArgs e)
+		void ComboBoxTranslateOptionsSelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The item text with " to " replaced by "To" must match a LangPair name, ignoring
 			// case, or Enum.Parse throws.
