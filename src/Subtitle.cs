@@ -411,7 +411,7 @@ namespace SubtitleCreator
 
       // auxilliary variables
       int nrLines = 0; // how many lines are there?
-      int align = 0; // default = HA_CENTER
+      int align = HA_CENTER;
       // Tag handling disposes and replaces fontCopy, so the shared drawFont is never touched.
       Font fontCopy = (Font)mySettings.drawFont.Clone();
       Font workingCopy = null;
@@ -438,7 +438,7 @@ namespace SubtitleCreator
       int kTop = 0;
 
       string[] splitString = orgString.Split('|');
-      int userDefinedBreaks = 0;
+      int blockAlignment = HA_CENTER;
       try
       {
         if (mySettings.IsWrap)
@@ -487,9 +487,9 @@ namespace SubtitleCreator
                   // The targets are evenly spaced in visible chars and then mapped to raw indexes;
                   // 30 chars on 3 lines give targets 10 and 20.
                   int index = EquivalentPositionInFormattedLine(orgString, i * textLength / nrOfLines);
-                  int co1 = 0;
+                  int breakAt = 0;
                   storedOn = true;
-                  // Finds the last visible space before the target, skipping tag contents; co1
+                  // Finds the last visible space before the target, skipping tag contents; breakAt
                   // stays 0 if there is none.
                   for (int j = 0; j < index; j++)
                   {
@@ -498,12 +498,12 @@ namespace SubtitleCreator
                     else if (orgString[j] == '>')
                       storedOn = true;
                     else if (storedOn && orgString[j] == ' ')
-                      co1 = j;
+                      breakAt = j;
                   }
-                  int co = co1;
+                  int spaceBefore = breakAt;
                   // Looks forward for a space no farther past the target than the backward one
                   // lies before it, and not past the end.
-                  for (int j = co1 + 1; j < Math.Min(orgString.Length, index + (index - co1) + 1); j++)
+                  for (int j = breakAt + 1; j < Math.Min(orgString.Length, index + (index - breakAt) + 1); j++)
                   {
                     if (orgString[j] == '<')
                       storedOn = false;
@@ -511,21 +511,21 @@ namespace SubtitleCreator
                       storedOn = true;
                     else if (storedOn && orgString[j] == ' ')
                     {
-                      co1 = j;
+                      breakAt = j;
                       break;
                     }
                   }
-                  // The nearer space wins, and ties go forward; with no forward space co1 still
-                  // equals co. With no space on either side this line is not broken.
-                  if (index - co < co1 - index)
-                    co1 = co;
-                  if (orgString[co1] != ' ')
+                  // The nearer space wins, and ties go forward; with no forward space breakAt still
+                  // equals spaceBefore. With no space on either side this line is not broken.
+                  if (index - spaceBefore < breakAt - index)
+                    breakAt = spaceBefore;
+                  if (orgString[breakAt] != ' ')
                     continue;
 
                   // Swapping one char keeps the length unchanged, so later targets still map
                   // correctly.
-                  orgString = orgString.Remove(co1, 1);
-                  orgString = orgString.Insert(co1, "|");
+                  orgString = orgString.Remove(breakAt, 1);
+                  orgString = orgString.Insert(breakAt, "|");
                 }
               }
               else
@@ -651,13 +651,13 @@ namespace SubtitleCreator
                           else
                             align = HA_CENTER;
 
-                          if ((align != 0) && (userDefinedBreaks == 0))
+                          if ((align != HA_CENTER) && (blockAlignment == HA_CENTER))
                           {
-                            userDefinedBreaks = align;
+                            blockAlignment = align;
                           } 
-                         else if (userDefinedBreaks != align)
+                         else if (blockAlignment != align)
                          {
-                           userDefinedBreaks = HA_CENTER;
+                           blockAlignment = HA_CENTER;
                          }
                           break;
 
@@ -831,21 +831,21 @@ namespace SubtitleCreator
       // handle rescaling
 
       //use bottom 2 lines and top line to assure size of subs will fit every movie
-      GraphicsPath bend = new GraphicsPath();
-      PointF bdrawPoint = orgPoint;
+      GraphicsPath referencePath = new GraphicsPath();
+      PointF referencePoint = orgPoint;
       for (int i = 0; i < nrLines; i++)
       {
         if (tallestUsedFont.Size > fontCopy.Size)
         {
-          bend.AddString("ÎÂþçgjpqy",
-            tallestUsedFont.FontFamily, 0, tallestUsedFont.GetHeight() / 1.15f, bdrawPoint, myStrFormat);
-          bdrawPoint.Y += tallestUsedFont.GetHeight() * mySettings.lineHeight;
+          referencePath.AddString("ÎÂþçgjpqy",
+            tallestUsedFont.FontFamily, 0, tallestUsedFont.GetHeight() / 1.15f, referencePoint, myStrFormat);
+          referencePoint.Y += tallestUsedFont.GetHeight() * mySettings.lineHeight;
         }
         else
         {
-          bend.AddString("ÎÂþçgjpqy",
-            fontCopy.FontFamily, 0, fontCopy.GetHeight() / 1.15f, bdrawPoint, myStrFormat);
-          bdrawPoint.Y += fontCopy.GetHeight() * mySettings.lineHeight;
+          referencePath.AddString("ÎÂþçgjpqy",
+            fontCopy.FontFamily, 0, fontCopy.GetHeight() / 1.15f, referencePoint, myStrFormat);
+          referencePoint.Y += fontCopy.GetHeight() * mySettings.lineHeight;
         }
       }
 
@@ -854,7 +854,7 @@ namespace SubtitleCreator
       {
         transMatrix.Scale(mySettings.StretchInX, mySettings.StretchInY);
         subPath.Transform(transMatrix);
-        bend.Transform(transMatrix);
+        referencePath.Transform(transMatrix);
         transMatrix.Reset();
 
         if (isInKaraokeTag)
@@ -868,22 +868,22 @@ namespace SubtitleCreator
       }
       bounds = subPath.GetBounds();
       bounds.Height += 4;
-      RectangleF bendBounds = bend.GetBounds();
-      bendBounds.Height += 5;
+      RectangleF referenceBounds = referencePath.GetBounds();
+      referenceBounds.Height += 5;
       // Scaling is uniform, by the smaller factor, so the aspect ratio is kept; a 796-wide path in
       // a 720 window gives 720 / 800 = 0.9.
-      if (bounds.Width >= subWindow.Width || bendBounds.Height >= subWindow.Height)
+      if (bounds.Width >= subWindow.Width || referenceBounds.Height >= subWindow.Height)
       {
         transMatrix.Reset();
         float xScale = subWindow.Width / (bounds.Width + 4);
-        float yScale = subWindow.Height / (bendBounds.Height + 10);
+        float yScale = subWindow.Height / (referenceBounds.Height + 10);
         if (xScale < yScale)
           transMatrix.Scale(xScale, xScale);
         else
           transMatrix.Scale(yScale, yScale);
 
         subPath.Transform(transMatrix);
-        bend.Transform(transMatrix);
+        referencePath.Transform(transMatrix);
         transMatrix.Reset();
 
         if (isInKaraokeTag)
@@ -900,14 +900,14 @@ namespace SubtitleCreator
       }
 
       bounds = subPath.GetBounds();
-      bendBounds = bend.GetBounds();
+      referenceBounds = referencePath.GetBounds();
 
       float xOffset = 0;
-      // A zero value centres the block, HA_LEFT puts it at the left edge, and anything else puts
+      // HA_CENTER centres the block, HA_LEFT puts it at the left edge, and anything else puts
       // it at the right edge.
-      if (userDefinedBreaks == 0)
+      if (blockAlignment == HA_CENTER)
         xOffset = (subWindow.Width - bounds.Width) / 2 - bounds.X + orgPoint.X;
-      else if(userDefinedBreaks == HA_LEFT)
+      else if(blockAlignment == HA_LEFT)
         xOffset = -bounds.X + orgPoint.X;
       else
         xOffset = subWindow.Width - bounds.Width - bounds.X + orgPoint.X;
@@ -916,11 +916,11 @@ namespace SubtitleCreator
       // The reference path, not the text, sets the vertical position. A value of 3 puts it at the
       // bottom with a 7 px margin, 2 centres it, and any other value puts it at the top 5 px down.
       if (mySettings.VerticalAlignment == 3)
-        yOffset = subWindow.Height - bendBounds.Height - bendBounds.Y + orgPoint.Y - 7;
+        yOffset = subWindow.Height - referenceBounds.Height - referenceBounds.Y + orgPoint.Y - 7;
       else if (mySettings.VerticalAlignment == 2)
-        yOffset = (subWindow.Height - bendBounds.Height) / 2 - bendBounds.Y + orgPoint.Y;
+        yOffset = (subWindow.Height - referenceBounds.Height) / 2 - referenceBounds.Y + orgPoint.Y;
       else
-        yOffset = -bendBounds.Y + orgPoint.Y + 5;
+        yOffset = -referenceBounds.Y + orgPoint.Y + 5;
       transMatrix.Translate(xOffset, yOffset);
       subPath.Transform(transMatrix);
 
@@ -966,7 +966,7 @@ namespace SubtitleCreator
       fontCopy.Dispose();
       tallestUsedFont.Dispose();
       linePath.Dispose();
-      bend.Dispose();
+      referencePath.Dispose();
       if (workingCopy != null) workingCopy.Dispose();
       transMatrix.Dispose();
 
