@@ -35,7 +35,7 @@ namespace SubtitleCreator
 		{
 			string[] tempTable = new String[139];
 			
-			for (Int32 count = 0; count < 139; count++)
+			for (Int32 count = 0; count < tempTable.Length; count++)
 			{
 				tempTable[count] = resources.GetString("cbSubtitleLanguage.Items" + count);
 			}
